@@ -315,6 +315,15 @@ namespace renamerV2
 			}
 		}
 		#endregion
+		#region Unpacker Workdir-Browser
+		
+		void btnUnpackerSelDirClick(object sender, EventArgs e)
+		{
+			if (folderBrowserDialog1.ShowDialog() == DialogResult.OK) {
+				tbUnpackerWorkDir.Text = folderBrowserDialog1.SelectedPath;
+			}
+		}
+		#endregion
 	    #region Backupdirectory Browser
 		
 		void btnSelBakDirClick(object sender, EventArgs e)
@@ -1329,6 +1338,7 @@ namespace renamerV2
 			this.btnUnpackerSelDir.TabIndex = 49;
 			this.btnUnpackerSelDir.Text = "...";
 			this.btnUnpackerSelDir.UseVisualStyleBackColor = true;
+			this.btnUnpackerSelDir.Click += new System.EventHandler(this.btnUnpackerSelDirClick);
 			// 
 			// label9
 			// 

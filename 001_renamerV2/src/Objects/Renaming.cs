@@ -227,9 +227,12 @@ namespace renamerV2.Objects
 				{
 					Mode = (int)cfg.RemoveModes.BOTH;
 				}
-				// The changer uses exactly one search string, taken from the old-text box, even if
-				// it is empty.
-				SearchList.Add(renamer.mf.tbAlt.Text);
+				// The changer uses exactly one search string, taken from the old-text box. An empty
+				// one is left out, so Wrapper's check for search strings answers.
+				if (!string.IsNullOrEmpty(renamer.mf.tbAlt.Text))
+				{
+					SearchList.Add(renamer.mf.tbAlt.Text);
+				}
 				ReplaceString = renamer.mf.tbNeu.Text;
 
 				DelNfo = false;
@@ -754,8 +757,16 @@ namespace renamerV2.Objects
                             else {
                                 // Each file goes into a folder named after itself without its
                                 // extension: "C:\x\a.txt" becomes "C:\x\a\a.txt". Replace removes
-                                // every occurrence of the extension text in the name.
-                                newName = fileDir + renamer.cfg.Slash + (fi.Extension.Length > 0 ? fileName.Replace(fi.Extension, "") : fileName) + renamer.cfg.Slash + fileName;
+                                // every occurrence of the extension text in the name. As above,
+                                // the folder is created during the scan outside a simulation.
+                                string fileFolder = fileDir + renamer.cfg.Slash + (fi.Extension.Length > 0 ? fileName.Replace(fi.Extension, "") : fileName);
+                                try {
+                                    if (!Directory.Exists(fileFolder) && !Simulation) {
+                                        Directory.CreateDirectory(fileFolder);
+                                    }
+                                }
+                                catch { }
+                                newName = fileFolder + renamer.cfg.Slash + fileName;
                             }
 
                             if (!string.IsNullOrEmpty(newName)) {

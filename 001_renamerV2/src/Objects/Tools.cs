@@ -33,9 +33,8 @@ namespace renamerV2.Objects
                    newN = "";
 
             #region Create new backup name
-            // This expects the current culture to format the time as "day.month.year
-            // hour:minute:second" separated by a space. Other formats break the splits or throw.
-            string[] tmpDT = System.DateTime.Now.ToString().Split(' ');
+            // The time is written as "day.month.year hour:minute:second" whatever the culture.
+            string[] tmpDT = System.DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture).Split(' ');
             string[] tmpD = tmpDT[0].Split('.');
             // The date is rebuilt as year, month, day, so that name prefixes sort by time.
             string outDate = tmpD[2] + tmpD[1] + tmpD[0];

@@ -1,0 +1,63 @@
+using System.ComponentModel;
+using System.Linq;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace renamerV2.Tests
+{
+	public class ListAndSettingsTests : Window
+	{
+		[Fact]
+		public void ListOfStringsIsSavedTwiceWithABackupAndLoadedBack()
+		{
+			MainForm mf = Start();
+			string los = Path.Combine(dir, "mine.txt");
+			mf.lbData.Items.AddRange(new object[] { "-foo", "[bar]" });
+
+			renamer.WriteLos(los);
+			renamer.WriteLos(los);
+			mf.lbData.Items.Clear();
+			renamer.LosLoader(renamer.cfg.LosFile);
+
+			Assert.DoesNotContain("ERROR", Status);
+			Assert.Single(Directory.GetFiles(Path.Combine(dir, "Backups"), "*_mine.txt"));
+			Assert.Equal(new object[] { "-foo", "[bar]" }, mf.lbData.Items.Cast<object>().ToArray());
+			Assert.True(mf.btnRem.Enabled);
+		}
+
+		[Fact]
+		public void SettingsAreSavedOverTheOldFileAndReloaded()
+		{
+			MainForm mf = Start("Changer_tbOldStr=old", "Update_AutoWaitBeforeClose=20");
+			SettingMngrForm.cfg = renamer.cfg;
+
+			SettingMngrForm.SettingMngrInit();
+			Assert.False(mf.btnSettings.Enabled);
+			SettingMngrForm.ConfigSaver("rV2-default.cfg", true);
+
+			Assert.DoesNotContain("ERROR", Status);
+			Assert.Single(Directory.GetFiles(Path.Combine(dir, "Backups"), "*_rV2-default.cfg"));
+			Assert.Contains("Changer_tbOldStr=old", File.ReadAllLines(cfgFile));
+			Assert.Equal(20, renamer.cfg.Update_AutoWaitBeforeClose);
+			Assert.Same(renamer.cfg, SettingMngrForm.cfg);
+			Assert.True(mf.btnSettings.Enabled);
+		}
+
+		[Fact]
+		public void EveryWorkDirBrowserOfTheSettingsHasAHandler()
+		{
+			Start();
+			using (SettingMngrForm form = new SettingMngrForm()) {
+				object key = (typeof(Control).GetField("ClickEvent", BindingFlags.NonPublic | BindingFlags.Static)
+				              ?? typeof(Control).GetField("EventClick", BindingFlags.NonPublic | BindingFlags.Static)).GetValue(null);
+				foreach (string button in new[] { "btnSelDir0", "btnSelDir1", "btnSelDir2", "btnUnpackerSelDir" }) {
+					Control control = (Control)typeof(SettingMngrForm).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+					EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+					Assert.True(events[key] != null, button);
+				}
+			}
+		}
+	}
+}
