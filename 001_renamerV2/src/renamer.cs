@@ -348,7 +348,7 @@ namespace renamerV2
                             }
                         }
                         catch { }
-                        string newBakFile = tools.BakNameGen(FileVersionInfo.GetVersionInfo(FileName).FileVersion + "_" + FileName, cfg.BakDir, true);
+                        string newBakFile = tools.BakNameGen(FileVersionInfo.GetVersionInfo(Replace_file).FileVersion + "_" + FileName, cfg.BakDir, true);
                         File.Copy(Replace_file, newBakFile);
                         refreshStatus1("   successfully created a backup '"+newBakFile+"'\r\n");
                     }
