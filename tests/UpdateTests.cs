@@ -22,9 +22,9 @@ namespace renamerV2.Tests
 		private string[] Serve(params string[] pathsAndTexts)
 		{
 			for (int i = 0; i < pathsAndTexts.Length; i += 2) {
-				Make("www/" + pathsAndTexts[i] + "/");
-				Directory.Delete(Path.Combine(dir, "www", pathsAndTexts[i]));
-				File.WriteAllText(Path.Combine(dir, "www", pathsAndTexts[i]), pathsAndTexts[i + 1]);
+				string file = Path.Combine(dir, "www", pathsAndTexts[i]);
+				Directory.CreateDirectory(Path.GetDirectoryName(file));
+				File.WriteAllText(file, pathsAndTexts[i + 1]);
 			}
 			server = new UpdateServer.UpdateServer(0, Path.Combine(dir, "www"));
 			server.Start();
