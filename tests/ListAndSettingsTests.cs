@@ -10,19 +10,22 @@ namespace renamerV2.Tests
 	public class ListAndSettingsTests : Window
 	{
 		[Fact]
-		public void ListOfStringsIsSavedTwiceWithABackupAndLoadedBack()
+		public void ListOfStringsIsSavedWithBackupsAndLoadedBack()
 		{
 			MainForm mf = Start();
 			string los = Path.Combine(dir, "mine.txt");
 			mf.lbData.Items.AddRange(new object[] { "-foo", "[bar]" });
 
+			// the second and third saves back up within one second
 			renamer.WriteLos(los);
 			renamer.WriteLos(los);
+			renamer.WriteLos(los);
+			File.AppendAllText(los, "\n");   // a blank line is no string
 			mf.lbData.Items.Clear();
 			renamer.LosLoader(renamer.cfg.LosFile);
 
 			Assert.DoesNotContain("ERROR", Status);
-			Assert.Single(Directory.GetFiles(Path.Combine(dir, "Backups"), "*_mine.txt"));
+			Assert.Equal(2, Directory.GetFiles(Path.Combine(dir, "Backups"), "*_mine.txt").Length);
 			Assert.Equal(new object[] { "-foo", "[bar]" }, mf.lbData.Items.Cast<object>().ToArray());
 			Assert.True(mf.btnRem.Enabled);
 		}
@@ -30,8 +33,9 @@ namespace renamerV2.Tests
 		[Fact]
 		public void SettingsAreSavedOverTheOldFileAndReloaded()
 		{
-			MainForm mf = Start("Changer_tbOldStr=old", "Update_AutoWaitBeforeClose=20");
+			MainForm mf = Start("Changer_tbOldStr=old", "Update_AutoWaitBeforeClose=20", "Remover_rbFiles=1", "Changer_rbDirectories=1");
 			SettingMngrForm.cfg = renamer.cfg;
+			Assert.True(mf.rBtn1.Checked && mf.rBtn3.Checked);
 
 			SettingMngrForm.SettingMngrInit();
 			Assert.False(mf.btnSettings.Enabled);
@@ -39,7 +43,9 @@ namespace renamerV2.Tests
 
 			Assert.DoesNotContain("ERROR", Status);
 			Assert.Single(Directory.GetFiles(Path.Combine(dir, "Backups"), "*_rV2-default.cfg"));
-			Assert.Contains("Changer_tbOldStr=old", File.ReadAllLines(cfgFile));
+			string[] saved = File.ReadAllLines(cfgFile);
+			Assert.Empty(new[] { "Changer_tbOldStr=old", "Remover_rbFiles=1", "Remover_rbBoth=0", "Changer_rbDirectories=1",
+			                     "Changer_rbBoth=0", "Folderer_rbFolderer=1", "Folderer_rbUnfolderer=0" }.Except(saved));
 			Assert.Equal(20, renamer.cfg.Update_AutoWaitBeforeClose);
 			Assert.Same(renamer.cfg, SettingMngrForm.cfg);
 			Assert.True(mf.btnSettings.Enabled);

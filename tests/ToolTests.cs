@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -96,6 +97,19 @@ namespace renamerV2.Tests
 		}
 
 		[Fact]
+		public void FoldererIgnoresADestinationItCantCreate()
+		{
+			MainForm mf = Start("Folderer_WorkDir=" + dir + "/w", "Folderer_Contains=show", "Folderer_Destination=" + dir + "/afile/dest");
+			Make("afile", "w/show1.txt");
+
+			Renaming rn = Run(mf.tabFolderer);
+
+			Assert.Contains("Destination get ignored!", Status);
+			Assert.Empty(rn.FailedItems);
+			Assert.True(Exists("w/show/show1.txt"));
+		}
+
+		[Fact]
 		public void FoldererMovesEachFileIntoAFolderNamedAfterIt()
 		{
 			MainForm mf = Start("Folderer_WorkDir=" + dir);
@@ -130,6 +144,23 @@ namespace renamerV2.Tests
 			Run(mf.tabUnpacker);
 
 			Assert.Equal("src/inside.txt", File.ReadAllText(dir + "/w/inside.txt"));
+		}
+
+		[Fact]
+		public void UnpackerCountsArchivesThat7zaCantExtractOrStart()
+		{
+			MainForm mf = Start("Show_Experimental=1", "Unpacker_WorkDir=" + dir, "Unpacker_Ending=.7z");
+			Make("broken.7z");
+			Assert.Single(Run(mf.tabUnpacker).FailedItems);
+
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", dir);
+			try {
+				Assert.Single(Run(mf.tabUnpacker).FailedItems);
+				Assert.Contains("ERROR: Can't start 7za", Status);
+			} finally {
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
 		}
 	}
 }

@@ -16,6 +16,9 @@ namespace renamerV2.Tests
 	public class UpdateTests : Window
 	{
 		private UpdateServer.UpdateServer server;
+		// the request lines that the server prints
+		private readonly StringWriter requests = new StringWriter();
+		private readonly TextWriter console = Console.Out;
 		// renamerV2 downloads the updater's files into its startup folder: the test host's
 		private readonly string fileName = "rV2test-" + Guid.NewGuid().ToString("N") + ".txt";
 
@@ -26,6 +29,7 @@ namespace renamerV2.Tests
 				Directory.CreateDirectory(Path.GetDirectoryName(file));
 				File.WriteAllText(file, pathsAndTexts[i + 1]);
 			}
+			Console.SetOut(requests);
 			server = new UpdateServer.UpdateServer(0, Path.Combine(dir, "www"));
 			server.Start();
 			return new[] { "Proxy_Addy=127.0.0.1", "Proxy_Port=" + server.Port };
@@ -33,7 +37,7 @@ namespace renamerV2.Tests
 
 		private static string List(string host, params string[] filesAndTexts)
 		{
-			StringBuilder list = new StringBuilder("# files\nDlUrl=http://" + host + "/files/%FILEPATH%?download\nstrBeforeFileName=files/\nstrAfterFileName=?download\n");
+			StringBuilder list = new StringBuilder("# files\nDlUrl=http://" + host + "/files/%FILEPATH%?download=1\nstrBeforeFileName=files/\nstrAfterFileName=?download=1\n");
 			for (int i = 0; i < filesAndTexts.Length; i += 2) {
 				list.Append(filesAndTexts[i] + "|" + Sha1(filesAndTexts[i + 1]) + "\n");
 			}
@@ -57,6 +61,7 @@ namespace renamerV2.Tests
 			Assert.Contains("INFO: New renamerV2 available!  -> 2.0.1.0", Status);
 			Assert.Contains("successfully downloaded and updated '" + fileName + "'", Status);
 			Assert.Equal("new updater", File.ReadAllText(Path.Combine(Application.StartupPath, fileName)));
+			Assert.Contains("GET http://renamer-updates.example/files/" + fileName + "?download=1 ", requests.ToString());
 		}
 
 		[Fact]
@@ -80,16 +85,27 @@ namespace renamerV2.Tests
 		}
 
 		[Fact]
-		public void WrongHashRestoresTheOldFileAndKeepsADatedCopy()
+		public void WrongOrFailedDownloadsLeaveTheOldFileAndNoNewOne()
 		{
 			Start(Serve("files/" + fileName, "broken").Concat(new[] { "Update_PreserveUpdated=1" }).ToArray());
-			File.WriteAllText(Path.Combine(Application.StartupPath, fileName), "old");
+			string file = Path.Combine(Application.StartupPath, fileName);
+			File.WriteAllText(file, "old");
 
 			renamer.GetFileFromSF("http://renamer-updates.example/files/" + fileName + "?download", "files/", "?download", Sha1("new"));
 
 			Assert.Contains("Error: Hash not correct for downloaded '" + fileName + "'!", Status);
-			Assert.Equal("old", File.ReadAllText(Path.Combine(Application.StartupPath, fileName)));
+			Assert.Equal("old", File.ReadAllText(file));
 			Assert.Single(Directory.GetFiles(Path.Combine(dir, "Backups"), "*_" + fileName));
+
+			// the server lacks the file
+			renamer.cfg.Update_PreserveUpdated = false;
+			renamer.GetFileFromSF("http://renamer-updates.example/gone/" + fileName + "?download", "gone/", "?download", Sha1("new"));
+			Assert.Equal("old", File.ReadAllText(file));
+
+			// a new file with a wrong hash
+			File.Delete(file);
+			renamer.GetFileFromSF("http://renamer-updates.example/files/" + fileName + "?download", "files/", "?download", Sha1("new"));
+			Assert.False(File.Exists(file));
 		}
 
 		[Theory]
@@ -106,31 +122,63 @@ namespace renamerV2.Tests
 			Assert.Equal(newer, new Updater.Objects.Tools().VersionsCheck(local, web));
 		}
 
-		[Fact]
-		public void UpdaterDownloadsKeepsABackupAndRestoresOnAWrongHash()
+		/// <summary>
+		/// Runs a copy of the built updater in the test's folder app, with these config lines;
+		/// the input, when given, answers its prompts.
+		/// </summary>
+		private string Updater(string[] cfgLines, string input = null)
 		{
 			string app = Path.Combine(dir, "app");
 			string built = Path.GetDirectoryName(typeof(UpdateTests).Assembly.Location);
-			Make("app/good.txt", "app/bad.txt");
 			File.Copy(Path.Combine(built, "renamerV2updater.exe"), Path.Combine(app, "renamerV2updater.exe"));
 			File.Copy(Path.Combine(built, "renamerV2.exe"), Path.Combine(app, "renamerV2.exe"));
-			string list = List("updates.example", "good.txt", "new good") + "bad.txt|" + Sha1("other") + "\n";
-			File.WriteAllLines(Path.Combine(app, "rV2-default.cfg"), Serve("versions", "rV2|9.0.0.0\n", "update", list,
-				"files/good.txt", "new good", "files/bad.txt", "new bad")
-				.Concat(new[] { "Update_Auto=1", "Update_AutoWaitBeforeClose=0", "Update_PreserveUpdated=1", "Config_BackupDir=" + dir + "/bak" }));
+			File.WriteAllLines(Path.Combine(app, "rV2-default.cfg"), cfgLines);
 
 			Process updater = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(app, "renamerV2updater.exe") + "\"") {
 				UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
+			if (input != null) {
+				updater.StandardInput.Write(input);
+				updater.StandardInput.Close();
+			}
 			string output = updater.StandardOutput.ReadToEnd();
 			updater.WaitForExit();
+			return output;
+		}
+
+		[Fact]
+		public void UpdaterDownloadsKeepsABackupAndRestoresOnAWrongHash()
+		{
+			Make("app/good.txt", "app/bad.txt", "app/gone.txt");
+			string list = List("updates.example", "good.txt", "new good") + "bad.txt|" + Sha1("other") + "\nnew.txt|" + Sha1("other") +
+				"\ngone.txt|" + Sha1("x") + "\nnohash.txt\n";
+			string output = Updater(Serve("versions", "rV2|9.0.0.0\n", "update", list, "files/good.txt", "new good",
+				"files/bad.txt", "new bad", "files/new.txt", "new new")
+				.Concat(new[] { "Update_Auto=1", "Update_AutoWaitBeforeClose=0", "Update_PreserveUpdated=1", "Config_BackupDir=" + dir + "/bak" }).ToArray());
 
 			Assert.Contains("successfully downloaded and updated 'good.txt'", output);
-			Assert.Equal("new good", File.ReadAllText(Path.Combine(app, "good.txt")));
+			Assert.Equal("new good", File.ReadAllText(Path.Combine(dir, "app/good.txt")));
+			Assert.Contains("GET http://updates.example/files/good.txt?download=1 ", requests.ToString());
 			Assert.Contains("successfully restored 'bad.txt'", output);
-			Assert.Equal("app/bad.txt", File.ReadAllText(Path.Combine(app, "bad.txt")));
-			Assert.Equal(2, Directory.GetFiles(Path.Combine(dir, "bak")).Length);
-			Assert.Contains("Files Updated: 2", output);
+			Assert.Equal("app/bad.txt", File.ReadAllText(Path.Combine(dir, "app/bad.txt")));
+			// a new file with a wrong hash goes, a file the server lacks stays
+			Assert.False(Exists("app/new.txt"));
+			Assert.Equal("app/gone.txt", File.ReadAllText(Path.Combine(dir, "app/gone.txt")));
+			Assert.Contains("Error: can't update 'nohash.txt'", output);
+			Assert.Equal(3, Directory.GetFiles(Path.Combine(dir, "bak")).Length);
+			Assert.Contains("Files Updated: 1", output);
 			Assert.EndsWith("Bye!", output.Trim());
+		}
+
+		[Fact]
+		public void UpdaterTakesEnterAtItsPromptAsNo()
+		{
+			Make("app/good.txt");
+			string output = Updater(Serve("versions", "rV2|9.0.0.0\n", "update", List("updates.example", "good.txt", "new good"),
+				"files/good.txt", "new good"), "\n\nx\n");
+
+			Assert.Contains("Proceed with Update? (y/n) [n]", output);
+			Assert.Equal("app/good.txt", File.ReadAllText(Path.Combine(dir, "app/good.txt")));
+			Assert.Contains("Files Updated: 0", output);
 		}
 
 		public override void Dispose()
@@ -138,6 +186,7 @@ namespace renamerV2.Tests
 			if (server != null) {
 				server.Stop();
 			}
+			Console.SetOut(console);
 			File.Delete(Path.Combine(Application.StartupPath, fileName));
 			base.Dispose();
 		}

@@ -61,7 +61,9 @@ namespace renamerV2.Tests
 
 		public virtual void Dispose()
 		{
-			renamer.mf.Dispose();
+			if (renamer.mf != null) {   // the updater's tests start no window
+				renamer.mf.Dispose();
+			}
 			File.Delete(cfgFile);
 			Directory.Delete(dir, true);
 		}

@@ -190,13 +190,13 @@ namespace renamerV2
 			SettingMngr.tbWorkDirDef1.Text = cfg.Changer_WorkDir;
 			SettingMngr.cbRecDef1.Checked = cfg.Changer_cbRecursive;
 			if (cfg.Changer_rbDirectories) {
-				SettingMngr.rbtnDirsDef1.Select();
+				SettingMngr.rbtnDirsDef1.Checked = true;
 			}
 			if (cfg.Changer_rbFiles) {
-				SettingMngr.rbtnFilesDef1.Select();
+				SettingMngr.rbtnFilesDef1.Checked = true;
 			}
 			if (cfg.Changer_rbBoth) {
-				SettingMngr.rbtnBothDef1.Select();
+				SettingMngr.rbtnBothDef1.Checked = true;
 			}
 			if (!String.IsNullOrEmpty(cfg.Changer_tbOldStr)) {
 				SettingMngr.tbOldStrDef.Text = cfg.Changer_tbOldStr;
@@ -213,10 +213,10 @@ namespace renamerV2
 			SettingMngr.cbCsFolderer.Checked = cfg.Folderer_cbCaseSens;
 			SettingMngr.cbFoldererRecursively.Checked = cfg.Folderer_cbRecursive;
 			if (cfg.Folderer_rbFolderer) {
-				SettingMngr.rbFolderer.Select();
+				SettingMngr.rbFolderer.Checked = true;
 			}
 			if (cfg.Folderer_rbUnfolderer) {
-				SettingMngr.rbUnfolderer.Select();
+				SettingMngr.rbUnfolderer.Checked = true;
 			}
 			SettingMngr.tbFoldererCutat.Text = cfg.Folderer_CutAt;
 			SettingMngr.tbFoldererContains.Text = cfg.Folderer_Contains;

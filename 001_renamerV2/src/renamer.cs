@@ -244,9 +244,10 @@ namespace renamerV2
             string ByteValue = string.Empty;
             try
             {
-                FileStream fs = new FileStream(strFileToHash, FileMode.Open, FileAccess.Read, FileShare.Read, 8192);
-                HashAlg.ComputeHash(fs);
-                fs.Close();
+                using (FileStream fs = new FileStream(strFileToHash, FileMode.Open, FileAccess.Read, FileShare.Read, 8192))
+                {
+                    HashAlg.ComputeHash(fs);
+                }
                 foreach (byte r in HashAlg.Hash)
                 {
                     ByteValue = Convert.ToString(r, 16);
@@ -264,6 +265,7 @@ namespace renamerV2
                 }
                 refreshStatus1("\r\n");
             }
+            HashAlg.Clear();
             return HashValue;
         }
 
@@ -287,7 +289,7 @@ namespace renamerV2
                 if (!line.StartsWith("#", System.StringComparison.CurrentCulture))
                 {
                     if (line.Contains("=")) {	//Ini-like
-                        string[] temp = line.Split('=');
+                        string[] temp = line.Split(new[] { '=' }, 2);
                         switch (temp[0]) {
                             case "DlUrl":
                                 innerDlUrl1 = temp[1];
@@ -314,7 +316,9 @@ namespace renamerV2
                 try {
                     string[] records = file.Split ('|');
                     GetFileFromSF(innerDlUrl1.Replace("%FILEPATH%", records[0]), BeforeFileName1, AfterFileName1, records[1]);
-                } catch {}
+                } catch (Exception ex) {
+                    refreshStatus1("   Error: can't update '" + file + "'\r\n          " + ex.Message + "\r\n");
+                }
             }
         }
 
@@ -394,7 +398,7 @@ namespace renamerV2
                     refreshStatus1("          '" + FileName + "' got not updated!\r\n");
                     try
                     {
-                        if (File.Exists(Replace_file) && File.Exists(Backup_file))
+                        if (File.Exists(Replace_file))
                         {
                             File.Delete(Replace_file);
                         }
@@ -425,6 +429,12 @@ namespace renamerV2
                     refreshStatus1("   ERROR Details: \r\n      " + ex.ToString() + "\r\n");
                 }
                 refreshStatus1("\r\n");
+                if (File.Exists(Backup_file))
+                {
+                    File.Delete(Replace_file);
+                    File.Move(Backup_file, Replace_file);
+                    refreshStatus1("   successfully restored '" + FileName + "' from '" + Backup_file + "'\r\n");
+                }
             }
         }
 
@@ -435,14 +445,15 @@ namespace renamerV2
                 if (File.Exists(listFile))
                 {
                     String line;
-                    FileStream fStream = new FileStream(listFile, FileMode.Open, FileAccess.Read);
-                    StreamReader streamReader = new StreamReader(fStream);
-                    while ((line = streamReader.ReadLine()) != null)
+                    using (FileStream fStream = new FileStream(listFile, FileMode.Open, FileAccess.Read))
+                    using (StreamReader streamReader = new StreamReader(fStream))
                     {
-                        mf.lbData.Items.Add(line);
+                        while ((line = streamReader.ReadLine()) != null)
+                        {
+                            // An empty line is no string: the Add button takes none either.
+                            if (line.Length > 0) { mf.lbData.Items.Add(line); }
+                        }
                     }
-                    streamReader.Close();
-                    fStream.Close();
                     if (mf.lbData.Items.Count > 0)
                     {
                         mf.btnRem.Enabled = true;
@@ -499,7 +510,7 @@ namespace renamerV2
                         StrWriter.WriteLine(eintrag);
                     }
                 }
-                catch { }
+                catch { StrWriter.Close(); throw; }
                 StrWriter.Close();
                 if (LosSaveAs != cfg.LosFile)
                 {
@@ -564,7 +575,7 @@ namespace renamerV2
             {
                 FileInfo f = new FileInfo(file);
                 fname = f.Name;
-                sed = FillWithSlash + cfg.Slash + (f.Extension.Length > 0 ? fname.Replace(f.Extension, "") : fname) + cfg.Slash;
+                sed = FillWithSlash + cfg.Slash + (f.Extension.Length > 0 ? fname.Substring(0, fname.Length - f.Extension.Length) : fname) + cfg.Slash;
                 if (simOn && fname != "Thumbs.db")
                 {
                     refreshStatus1(fld + cfg.Slash + fname + " -> " + sed + cfg.Slash + fname + "\r\n");

@@ -26,11 +26,12 @@ namespace Updater
             // Begin counter
             sw.Start();
             // Keydefaults
-            string keyNo = "y";
+            string keyNo = "n";
             string keyYes = "y";
             string sInput = string.Empty;
             string keyStart = string.Empty;
             string Times = string.Empty;
+            var updatedFiles = new System.Collections.Generic.List<string>();
 
             if (cfg.Update_Auto == true)
             {
@@ -99,10 +100,13 @@ namespace Updater
                         try
                         {
                             string[] strLS = UpdateLine.Split('|');
-                            tools.GetFileFromSF(
-                                cfg.DlUrl.Replace(cfg.ReplaceDummy, strLS[0]), strLS[1]);
+                            if (tools.GetFileFromSF(
+                                cfg.DlUrl.Replace(cfg.ReplaceDummy, strLS[0]), strLS[1])) { updatedFiles.Add(UpdateLine); }
                         }
-                        catch { }
+                        catch (Exception e)
+                        {
+                            Console.WriteLine("   Error: can't update '{0}'\n   ERROR Details: {1}", UpdateLine, e.Message);
+                        }
                     }
                 }
                 // end timer
@@ -152,8 +156,8 @@ namespace Updater
                 Console.WriteLine("   " + cfg.UpdatePath);
 
                 Console.WriteLine("");
-                Console.WriteLine("Files Updated: " + cfg.UpdateFiles.Length.ToString());
-                foreach (string UpdateLine in cfg.UpdateFiles)
+                Console.WriteLine("Files Updated: " + updatedFiles.Count.ToString());
+                foreach (string UpdateLine in updatedFiles)
                 {
                     string[] upf = UpdateLine.Split('/');
                     string[] upfn = upf[upf.Length - 1].Split('|');

@@ -85,10 +85,10 @@ namespace UpdateServer
 				string status = body != null ? "200 OK" : "404 Not Found";
 				body = body ?? Encoding.ASCII.GetBytes(status + "\n");
 
+				Console.WriteLine(requestLine + " -> " + status);   // before the answer, so that it's there when the client has it
 				byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
 				stream.Write(head, 0, head.Length);
 				stream.Write(body, 0, body.Length);
-				Console.WriteLine(requestLine + " -> " + status);
 			}
 		}
 

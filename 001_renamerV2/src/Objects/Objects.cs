@@ -57,7 +57,7 @@ namespace renamerV2.Objects
 			Remover_cbCaseSens = false;
 			
 			// Select an Remover_radiobutton
-			renamerV2.renamer.mf.rBtn2.Select();
+			renamerV2.renamer.mf.rBtn2.Checked = true;
 			
 			Remover_cbDelUrl = false;
 			Remover_cbDelNfo = false;
@@ -72,7 +72,7 @@ namespace renamerV2.Objects
 			Changer_cbCaseSens = false;
 
 			// Select an Changer_radiobutton
-			renamerV2.renamer.mf.rBtn5.Select();
+			renamerV2.renamer.mf.rBtn5.Checked = true;
 
 			Changer_tbOldStr = "";
 			Changer_tbNewStr = "";
@@ -83,15 +83,15 @@ namespace renamerV2.Objects
 			Folderer_cbRecursive = false;
 			Folderer_cbCaseSens = false;
 			
-			// Both Folderer buttons are selected in turn, so rbUnfolderer ends up selected,
-			// matching Folderer_rbUnfolderer = true.
-			Folderer_rbFolderer = false;
+			// The Folderer is the starting choice: the Unfolderer stays hidden unless
+			// Show_Experimental is set.
+			Folderer_rbFolderer = true;
 			// Select an Folderer_radiobutton
-			renamerV2.renamer.mf.rbFolderer.Select();
+			renamerV2.renamer.mf.rbFolderer.Checked = true;
 
-			Folderer_rbUnfolderer = true;
+			Folderer_rbUnfolderer = false;
 			// Select an Folderer_radiobutton
-			renamerV2.renamer.mf.rbUnfolderer.Select();
+			renamerV2.renamer.mf.rbUnfolderer.Checked = false;
 
 			Folderer_CutAt = "";
 			Folderer_Contains = "";
@@ -200,14 +200,14 @@ namespace renamerV2.Objects
 						if (zeile.Contains("=")) //only Configuration - Lines that contain "=" are valid configuration lines
 						{
 							//split the line into config(field) and value arguments at the "=" marks
-							string[] pair = zeile.Split('=');
+							string[] pair = zeile.Split(new[] { '=' }, 2);
 							
 							// Keys are matched case-sensitively and with no trimming.
 							// "Remover_cbLog = 1" has the key "Remover_cbLog " and falls to
 							// default.
 							string field = pair[0];
-							// Split cuts at every "=", so only the text up to the second "=" is
-							// kept. "Changer_tbNewStr=a=b" gives "a". The value is never null.
+							// Only the first "=" splits, so "Changer_tbNewStr=a=b" gives "a=b".
+							// The value is never null.
 							string value = pair[1];
 							
 							//adopt the configuration data (field/value)
@@ -235,14 +235,15 @@ namespace renamerV2.Objects
 								case "Remover_rbDirectories":									
 									if ((value == "0") || (value == "1") || (string.IsNullOrEmpty(value)) )
 									{
-										// Selecting the button changes the visible choice. If
+										// Checking the button changes the visible choice. If
 										// several rb keys say "1", the last one in the file
 										// decides what is selected.
 										if (value == "1")
 										{
 											Remover_rbDirectories = true;
+											Remover_rbBoth = false;
 											// Select an Remover_radiobutton
-											renamerV2.renamer.mf.rBtn0.Select();
+											renamerV2.renamer.mf.rBtn0.Checked = true;
 										}
 									}
 									else
@@ -258,8 +259,9 @@ namespace renamerV2.Objects
 										if (value == "1")
 										{
 											Remover_rbFiles = true;
+											Remover_rbBoth = false;
 											// Select an Remover_radiobutton
-											renamerV2.renamer.mf.rBtn1.Select();
+											renamerV2.renamer.mf.rBtn1.Checked = true;
 										}
 									}
 									else
@@ -273,13 +275,12 @@ namespace renamerV2.Objects
 									if ((value == "0") || (value == "1") || (string.IsNullOrEmpty(value)) )
 									{
 										// rbBoth defaults to true. Setting rbFiles or
-										// rbDirectories to "1" leaves it true unless the file also
-										// has Remover_rbBoth=0.
+										// rbDirectories to "1" clears it.
 										if (value == "1")
 										{
 											Remover_rbBoth = true;
 											// Select an Remover_radiobutton
-											renamerV2.renamer.mf.rBtn2.Select();
+											renamerV2.renamer.mf.rBtn2.Checked = true;
 										}
 										else if (value == "0")
 										{
@@ -370,8 +371,9 @@ namespace renamerV2.Objects
 										if (value == "1")
 										{
 											Changer_rbDirectories = true;
+											Changer_rbBoth = false;
 											// Select an Changer_radiobutton
-											renamerV2.renamer.mf.rBtn3.Select();
+											renamerV2.renamer.mf.rBtn3.Checked = true;
 										}
 									}
 									else
@@ -388,8 +390,9 @@ namespace renamerV2.Objects
 										if (value == "1")
 										{
 											Changer_rbFiles = true;
+											Changer_rbBoth = false;
 											// Select an Changer_radiobutton
-											renamerV2.renamer.mf.rBtn4.Select();
+											renamerV2.renamer.mf.rBtn4.Checked = true;
 										}
 									}
 									else
@@ -404,12 +407,12 @@ namespace renamerV2.Objects
 									if ((value == "0") || (value == "1") || (string.IsNullOrEmpty(value)) )
 									{										
 										// Like Remover_rbBoth, it stays true unless the file sets
-										// it to "0".
+										// it to "0" or picks files or directories.
 										if (value == "1")
 										{
 											Changer_rbBoth = true;
 											// Select an Changer_radiobutton
-											renamerV2.renamer.mf.rBtn5.Select();
+											renamerV2.renamer.mf.rBtn5.Checked = true;
 										}
 										else if (value == "0")
 										{
@@ -510,8 +513,9 @@ namespace renamerV2.Objects
 										if (value == "1")
 										{
 											Folderer_rbFolderer = true;
+											Folderer_rbUnfolderer = false;
 											// Select an Folderer_radiobutton
-											renamerV2.renamer.mf.rbFolderer.Select();
+											renamerV2.renamer.mf.rbFolderer.Checked = true;
 										}
 									}
 									else
@@ -527,8 +531,9 @@ namespace renamerV2.Objects
 										if (value == "1")
 										{
 											Folderer_rbUnfolderer = true;
+											Folderer_rbFolderer = false;
 											// Select an Folderer_radiobutton
-											renamerV2.renamer.mf.rbUnfolderer.Select();
+											renamerV2.renamer.mf.rbUnfolderer.Checked = true;
 										}
 									}
 									else
@@ -755,8 +760,8 @@ namespace renamerV2.Objects
 
 			// update the Textfields
 			renamerV2.renamer.mf.tbChangerWorkDir.Text = Changer_WorkDir;
-			// Only checkboxes and text fields are copied here. Radio buttons were already set
-			// through Select() while reading.
+			// Only checkboxes and text fields are copied here. Radio buttons were already
+			// checked while reading.
 			renamerV2.renamer.mf.cbRecursive1.Checked = Changer_cbRecursive;
 			renamerV2.renamer.mf.tbAlt.Text = Changer_tbOldStr;
 			renamerV2.renamer.mf.tbNeu.Text = Changer_tbNewStr;

@@ -280,9 +280,10 @@ namespace renamerV2.Objects
 				{
 					if (!string.IsNullOrEmpty(Destination))
 					{
-						// Destination keeps its value after a failure even though the message says
-						// it will be ignored.
+						// As the message says, the files then go where they would without a
+						// destination.
 						renamer.refreshStatus1("ERROR: Destination failed (" + Destination + ")! \n  Check your input, Destination get ignored!\n");
+						Destination = "";
 					}
 				}
 
@@ -480,8 +481,8 @@ namespace renamerV2.Objects
                         process.WaitForExit();
 
                         int ExitCode = process.ExitCode;
-                        // Only exit code 0 counts as success. Other codes are logged but do not
-                        // add the entry to FailedItems.
+                        // Only exit code 0 counts as success. Other codes are logged and add the
+                        // entry to FailedItems.
                         if (ExitCode == 0) {
                             if (ExtendedOutput) {
                                 renamer.refreshStatus1("Successfully extracted: " + le.Old + "\r\n" + "  into: " + le.New + "\r\n");
@@ -489,9 +490,14 @@ namespace renamerV2.Objects
                         }
                         else {
                             renamer.refreshStatus1("An Error occured!\r\n  7za exited with Code: " + process.ExitCode + "\r\n");
+                            FailedItems.Add(le);
                         }
+                        process.Close();
                     }
-                    catch { }
+                    catch (System.SystemException sex) {
+                        renamer.refreshStatus1("ERROR: Can't start 7za for " + le.Old + "\r\n       " + sex.Message + "\r\n");
+                        FailedItems.Add(le);
+                    }
                     renamer.mf.progressBar1.PerformStep();
                 }
             }
@@ -630,9 +636,9 @@ namespace renamerV2.Objects
                                 foreach (string arg in SearchList) {
                                     if (fileName.Contains(arg)) {
                                         string fileNew = fileName.Replace(arg, ReplaceString);
-                                        // This replaces the name text anywhere in the full path,
-                                        // so the same text in a parent folder name is changed too.
-                                        string newFile = fi.FullName.Replace(fileName, fileNew);
+                                        // Only the name at the end of the path changes, not the
+                                        // same text in a parent folder name.
+                                        string newFile = fi.FullName.Substring(0, fi.FullName.Length - fileName.Length) + fileNew;
 
                                         if (renamer.cfg.Debug) {
                                             renamer.refreshStatus1("Debug: fi.FullName '" + fi.FullName + "', newFile '" + newFile + "'\r\n");
@@ -744,7 +750,9 @@ namespace renamerV2.Objects
                                                 newName = fileDir + renamer.cfg.Slash + searchArg + renamer.cfg.Slash + fileName;
                                                 break;
                                             }
-                                            catch { }
+                                            catch (System.SystemException sex) {
+                                                renamer.refreshStatus1("ERROR: Can't create directory " + fileDir + renamer.cfg.Slash + searchArg + "\r\n       " + sex.Message + "\r\n");
+                                            }
                                             break;
                                         }
                                     }
@@ -756,10 +764,9 @@ namespace renamerV2.Objects
                             }
                             else {
                                 // Each file goes into a folder named after itself without its
-                                // extension: "C:\x\a.txt" becomes "C:\x\a\a.txt". Replace removes
-                                // every occurrence of the extension text in the name. As above,
-                                // the folder is created during the scan outside a simulation.
-                                string fileFolder = fileDir + renamer.cfg.Slash + (fi.Extension.Length > 0 ? fileName.Replace(fi.Extension, "") : fileName);
+                                // extension: "C:\x\a.txt" becomes "C:\x\a\a.txt". As above, the
+                                // folder is created during the scan outside a simulation.
+                                string fileFolder = fileDir + renamer.cfg.Slash + (fi.Extension.Length > 0 ? fileName.Substring(0, fileName.Length - fi.Extension.Length) : fileName);
                                 try {
                                     if (!Directory.Exists(fileFolder) && !Simulation) {
                                         Directory.CreateDirectory(fileFolder);

@@ -76,9 +76,10 @@ namespace renamerV2.Objects
             {
                 if (chkExistence && File.Exists(newF))
                 {
-                    // This tries again with the bare file name. With no bakPath, the result then
-                    // lands in the current directory instead of the original folder.
-                    newF = BakNameGen(origFileName, bakPath, chkExistence);
+                    // The stamp counts seconds, so the next second gives a new name in the same
+                    // folder.
+                    System.Threading.Thread.Sleep(1000);
+                    newF = BakNameGen(origFile, bakPath, chkExistence);
                 }
             }
             catch (System.SystemException sex)

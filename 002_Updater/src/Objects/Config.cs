@@ -79,7 +79,7 @@ namespace Updater.Objects
                 {
                     if (cfgLine.StartsWith("#", StringComparison.CurrentCulture) || !cfgLine.Contains("=")) { continue; }
 
-                    string[] cfgLineSplit = cfgLine.Split('=');
+                    string[] cfgLineSplit = cfgLine.Split(new[] { '=' }, 2);
                     var settingName = cfgLineSplit[0];
                     var settingValue = cfgLineSplit[1];
 
@@ -245,7 +245,7 @@ namespace Updater.Objects
 
                         if (updCfgLine.Contains("="))
                         {
-                            string[] updCfgLineSplit = updCfgLine.Split('=');
+                            string[] updCfgLineSplit = updCfgLine.Split(new[] { '=' }, 2);
                             switch (updCfgLineSplit[0])
                             {
                                 case "DlUrl":

@@ -43,7 +43,7 @@ namespace Updater.Objects
             {
                 for (int i = 0; i < foSplitLen - 1; i++)
                 {
-                    bakPathFile += foSplit[i];
+                    bakPathFile += foSplit[i] + Updater.cfg.Slash;
                 }
             }
 
@@ -62,7 +62,9 @@ namespace Updater.Objects
             {
                 if (chkExistence && File.Exists(bakPathFile))
                 {
-                    bakPathFile = BakNameGen(fileName, bakPath, chkExistence);
+                    // the stamp counts seconds: the next second gives a new name in the same folder
+                    System.Threading.Thread.Sleep(1000);
+                    bakPathFile = BakNameGen(origFile, bakPath, chkExistence);
                 }
             }
             catch (SystemException e)
@@ -138,9 +140,10 @@ namespace Updater.Objects
 
             try
             {
-                var fs = new FileStream(strFileToHash, FileMode.Open, FileAccess.Read, FileShare.Read, 8192);
-                obj.ComputeHash(fs);
-                fs.Close();
+                using (var fs = new FileStream(strFileToHash, FileMode.Open, FileAccess.Read, FileShare.Read, 8192))
+                {
+                    obj.ComputeHash(fs);
+                }
 
                 foreach (byte b in obj.Hash)
                 {
@@ -160,7 +163,8 @@ namespace Updater.Objects
         /// <summary>
         /// Method to Download File from a site(URL) provided as paramters ...
         /// </summary>
-        internal void GetFileFromSF(string FileUrl, string FileHash)
+        /// <returns>true when the file was downloaded and its hash is right</returns>
+        internal bool GetFileFromSF(string FileUrl, string FileHash)
         {
             int startIndex = FileUrl.LastIndexOf(Updater.cfg.strBeforeFileName) +
                     Updater.cfg.strBeforeFileName.Length;
@@ -229,6 +233,7 @@ namespace Updater.Objects
                         Console.WriteLine("   Error: can't delete '{0}'", fileBakPath);
                         Console.WriteLine("   ERROR Details: {0}", e.ToString());
                     }
+                    return true;
                 }
                 else
                 {
@@ -238,7 +243,7 @@ namespace Updater.Objects
                     Console.WriteLine("          hash '{0}' we get", GetSHA1Hash(filePathToDownload));
                     try
                     {
-                        if (File.Exists(filePathToDownload) && File.Exists(fileBakPath))
+                        if (File.Exists(filePathToDownload))
                         {
                             File.Delete(filePathToDownload);
                         }
@@ -262,7 +267,14 @@ namespace Updater.Objects
             {
                 Console.WriteLine("   Error while downloading '{0}' from {1}", fileNameToDownload, FileUrl);
                 Console.WriteLine("   ERROR Details: {0}", exWeb.ToString());
+                if (File.Exists(fileBakPath))
+                {
+                    File.Delete(filePathToDownload);
+                    File.Move(fileBakPath, filePathToDownload);
+                    Console.WriteLine("   successfully restored '{0}' from '{1}'", fileNameToDownload, fileBakPath);
+                }
             }
+            return false;
         } // @method GetFileFromSF
     } // @class Tools
 } // @namespace Updater.Objects
