@@ -510,8 +510,7 @@ namespace renamerV2
                         StrWriter.WriteLine(eintrag);
                     }
                 }
-                catch { StrWriter.Close(); throw; }
-                StrWriter.Close();
+                finally { StrWriter.Close(); }
                 if (LosSaveAs != cfg.LosFile)
                 {
                     cfg.LosFile = LosSaveAs;
