@@ -30,7 +30,7 @@ namespace Updater
             string keyYes = "y";
             string sInput = string.Empty;
             string keyStart = string.Empty;
-            string Times = string.Empty;
+            string timeTaken = string.Empty;
             var updatedFiles = new System.Collections.Generic.List<string>();
 
             if (cfg.Update_Auto == true)
@@ -99,9 +99,9 @@ namespace Updater
                     {
                         try
                         {
-                            string[] strLS = UpdateLine.Split('|');
+                            string[] updateLineParts = UpdateLine.Split('|');
                             if (tools.GetFileFromSF(
-                                cfg.DlUrl.Replace(cfg.ReplaceDummy, strLS[0]), strLS[1])) { updatedFiles.Add(UpdateLine); }
+                                cfg.DlUrl.Replace(cfg.ReplaceDummy, updateLineParts[0]), updateLineParts[1])) { updatedFiles.Add(UpdateLine); }
                         }
                         catch (Exception e)
                         {
@@ -111,7 +111,7 @@ namespace Updater
                 }
                 // end timer
                 sw.Stop();
-                Times = String.Format("{0} Seconds", (sw.Elapsed.TotalMilliseconds) / 1000);
+                timeTaken = String.Format("{0} Seconds", (sw.Elapsed.TotalMilliseconds) / 1000);
 
                 if (!cfg.Update_Auto || cfg.AbortStart)
                 {
@@ -159,13 +159,13 @@ namespace Updater
                 Console.WriteLine("Files Updated: " + updatedFiles.Count.ToString());
                 foreach (string UpdateLine in updatedFiles)
                 {
-                    string[] upf = UpdateLine.Split('/');
-                    string[] upfn = upf[upf.Length - 1].Split('|');
-                    Console.WriteLine("   " + upfn[0]);
+                    string[] urlParts = UpdateLine.Split('/');
+                    string[] fileNameAndHash = urlParts[urlParts.Length - 1].Split('|');
+                    Console.WriteLine("   " + fileNameAndHash[0]);
                 }
 
                 Console.WriteLine("");
-                Console.WriteLine("Time taken: " + Times);
+                Console.WriteLine("Time taken: " + timeTaken);
                 Console.WriteLine("");
                 Console.WriteLine("~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~~\n");
             }

@@ -157,12 +157,12 @@ namespace Updater.Objects
 
             if (!String.IsNullOrEmpty(Proxy_Addy))
             {
-                var tmpTmpVar = Proxy_Addy;
+                var proxyAddress = Proxy_Addy;
                 if (!String.IsNullOrEmpty(Proxy_Port))
                 {
-                    tmpTmpVar += ":" + Proxy_Port;
+                    proxyAddress += ":" + Proxy_Port;
                 }
-                proxy = new WebProxy(tmpTmpVar, true);
+                proxy = new WebProxy(proxyAddress, true);
             }
             Updater.webCli.Proxy = proxy;
 
@@ -211,10 +211,10 @@ namespace Updater.Objects
                     {
                         Console.Write(
                             "Would you update anyway? (y/n) [{0}]: ", keyNo);
-                        string tmpInput = Console.ReadLine();
-                        if (String.IsNullOrEmpty(tmpInput)) { tmpInput = keyNo; }
+                        string answer = Console.ReadLine();
+                        if (String.IsNullOrEmpty(answer)) { answer = keyNo; }
                         
-                        if (tmpInput.ToLower() == "y") { DoUpdate = true; }
+                        if (answer.ToLower() == "y") { DoUpdate = true; }
                     }
                 }
             }
@@ -238,7 +238,7 @@ namespace Updater.Objects
                             exUpdateCfg.ToString());
                     }
 
-                    var tmpVar = "";
+                    var updateFilesLine = "";
                     foreach (string updCfgLine in UpdateCfg ?? new string[0])
                     {
                         if (updCfgLine.StartsWith("#", StringComparison.CurrentCulture)) { continue; }
@@ -261,10 +261,10 @@ namespace Updater.Objects
                             continue;
                         }
 
-                        if (!string.IsNullOrEmpty(tmpVar) && !string.IsNullOrEmpty(updCfgLine)) { tmpVar += "@"; }
-                        if (!string.IsNullOrEmpty(updCfgLine)) { tmpVar += updCfgLine; }
+                        if (!string.IsNullOrEmpty(updateFilesLine) && !string.IsNullOrEmpty(updCfgLine)) { updateFilesLine += "@"; }
+                        if (!string.IsNullOrEmpty(updCfgLine)) { updateFilesLine += updCfgLine; }
                     }
-                    UpdateFiles = tmpVar.Split('@');
+                    UpdateFiles = updateFilesLine.Split('@');
                 }
 
                 LogEnabled = false;

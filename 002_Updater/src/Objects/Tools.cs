@@ -101,16 +101,16 @@ namespace Updater.Objects
                 foreach (string str in appVerSplit)
                 {
                     // current value
-                    var tmpInt = Convert.ToInt32(WebVerSplit.GetValue(i), CultureInfo.CurrentCulture);
+                    var webPart = Convert.ToInt32(WebVerSplit.GetValue(i), CultureInfo.CurrentCulture);
 
                     // a lower web value in one of the first three parts blocks the update
-                    if (tmpInt < Convert.ToInt32(str, CultureInfo.CurrentCulture) && i < 3)
+                    if (webPart < Convert.ToInt32(str, CultureInfo.CurrentCulture) && i < 3)
                     {
                         versionOK = false;
                     }
 
                     // web available Version is higher
-                    if (tmpInt > Convert.ToInt32(str, CultureInfo.CurrentCulture) && versionOK)
+                    if (webPart > Convert.ToInt32(str, CultureInfo.CurrentCulture) && versionOK)
                     {
                         return true;
                     }
@@ -134,22 +134,22 @@ namespace Updater.Objects
         /// <returns>String containing calculated hash</returns>
         internal string GetSHA1Hash(string strFileToHash)
         {
-            var obj = new SHA1CryptoServiceProvider();
+            var sha1 = new SHA1CryptoServiceProvider();
             string retVal = string.Empty,
-                   pVal = string.Empty;
+                   hexByte = string.Empty;
 
             try
             {
                 using (var fs = new FileStream(strFileToHash, FileMode.Open, FileAccess.Read, FileShare.Read, 8192))
                 {
-                    obj.ComputeHash(fs);
+                    sha1.ComputeHash(fs);
                 }
 
-                foreach (byte b in obj.Hash)
+                foreach (byte b in sha1.Hash)
                 {
-                    pVal = Convert.ToString(b, 16);
-                    if (pVal.Length == 1) { pVal = "0" + pVal; }
-                    retVal += pVal;
+                    hexByte = Convert.ToString(b, 16);
+                    if (hexByte.Length == 1) { hexByte = "0" + hexByte; }
+                    retVal += hexByte;
                 }
             }
             catch (SystemException ex)
@@ -168,10 +168,10 @@ namespace Updater.Objects
         {
             int startIndex = FileUrl.LastIndexOf(Updater.cfg.strBeforeFileName) +
                     Updater.cfg.strBeforeFileName.Length;
-            int endIndex = FileUrl.LastIndexOf(Updater.cfg.strAfterFileName) -
+            int filePathLength = FileUrl.LastIndexOf(Updater.cfg.strAfterFileName) -
                     startIndex;
-            string foundIndex = FileUrl.Substring(startIndex, endIndex);
-            string[] sfUrlSplit = foundIndex.Split('/');
+            string filePathInUrl = FileUrl.Substring(startIndex, filePathLength);
+            string[] sfUrlSplit = filePathInUrl.Split('/');
             string fileNameToDownload = sfUrlSplit[sfUrlSplit.Length - 1];
             string filePathToDownload = (Updater.cfg.IsLinux ? Updater.cfg.UpdatePath : "") + fileNameToDownload;
             string fileBakPath = (Updater.cfg.IsLinux ? Updater.cfg.UpdatePath : "") + fileNameToDownload + ".bak";
