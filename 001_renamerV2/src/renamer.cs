@@ -106,33 +106,33 @@ namespace renamerV2
 
         internal static void UpdateApp()
         {
-            string Update_sdu1 = "Do Update!";
-            string Update_sdu3 = "Update check";
-            string dlUrl = "http://renamer-updates.example/versions";
-            string ansRenamerV = Application.ProductVersion;
-            string remoteVer = ansRenamerV;   //Globale Remoteversion
+            string textDoUpdate = "Do Update!";
+            string textUpdateCheck = "Update check";
+            string checkUrl = "http://renamer-updates.example/versions";
+            string localVer = Application.ProductVersion;
+            string remoteVer = localVer;   //Globale Remoteversion
             string localUpdater = "";         //Globale LokalUpdater-Version
 
-            string UpFile = (cfg.IsLinux ? Application.StartupPath + cfg.Slash : "") + "renamerV2updater.exe";
+            string updaterFile = (cfg.IsLinux ? Application.StartupPath + cfg.Slash : "") + "renamerV2updater.exe";
 
             try {
-                FileVersionInfo fileVer = FileVersionInfo.GetVersionInfo(UpFile);
+                FileVersionInfo fileVer = FileVersionInfo.GetVersionInfo(updaterFile);
                 localUpdater = fileVer.FileVersion;
             }
             catch { }
             if (string.IsNullOrEmpty(localUpdater)) { localUpdater = "0.0.0.0"; }
 
-            if (mf.btnUpdate.Text == Update_sdu1)
+            if (mf.btnUpdate.Text == textDoUpdate)
             {
                 refreshStatus1("Start Updater v" + localUpdater + " ...\n");
                 ProcessStartInfo psiUpdate = new ProcessStartInfo();
-                psiUpdate.FileName = UpFile;
+                psiUpdate.FileName = updaterFile;
                 psiUpdate.Arguments = Application.ExecutablePath;
                 try
                 {
                     Process.Start(psiUpdate);
                     refreshStatus1("INFO: Follow the Updater\r\n\r\n");
-                    mf.btnUpdate.Text = Update_sdu3;
+                    mf.btnUpdate.Text = textUpdateCheck;
                 }
                 catch (SystemException ex)
                 {
@@ -147,11 +147,11 @@ namespace renamerV2
             else
             {
                 refreshStatus1("Perform Updatecheck\r\n");
-                refreshStatus1("GET: " + dlUrl + "\r\n");
+                refreshStatus1("GET: " + checkUrl + "\r\n");
 
                 try
                 {
-                    string[] versions = webCli.DownloadString(dlUrl).Split('\n');
+                    string[] versions = webCli.DownloadString(checkUrl).Split('\n');
                     foreach (string line in versions)
                     {
                         string[] version = line.Split('|');
@@ -172,11 +172,11 @@ namespace renamerV2
                         }
                     }
                     refreshStatus1("RESPONSE: " + remoteVer + "\r\n");
-                    if(VersionsCheck(ansRenamerV,remoteVer)) {
+                    if(VersionsCheck(localVer,remoteVer)) {
                         refreshStatus1("INFO: New renamerV2 available!  -> " + remoteVer + "\r\n");
                         if (!cfg.IsLinux)
                         {
-                            mf.btnUpdate.Text = Update_sdu1;
+                            mf.btnUpdate.Text = textDoUpdate;
                             if (!cfg.Update_Auto)
                             {
                                 if (tools.showQ("Would you update now?", "v" + remoteVer + " available!")) { UpdateApp(); }
@@ -210,22 +210,22 @@ namespace renamerV2
 
         internal static bool VersionsCheck(string appVer, string WebVer)
         {
-            bool treffer = true;
-            string[] aV = appVer.Split('.');
-            string[] dV = WebVer.Split('.');
-            int aVcounts = aV.GetLength(0);
-            int dVcounts = dV.GetLength(0);
+            bool versionOK = true;
+            string[] appVerSplit = appVer.Split('.');
+            string[] webVerSplit = WebVer.Split('.');
+            int appVerLen = appVerSplit.GetLength(0);
+            int webVerLen = webVerSplit.GetLength(0);
 
-            if (aVcounts == dVcounts)
+            if (appVerLen == webVerLen)
             {
                 int p = 0;
-                foreach (string ak in aV)
+                foreach (string appPart in appVerSplit)
                 {
-                    int t = Convert.ToInt32(dV.GetValue(p), System.Globalization.CultureInfo.CurrentCulture);
-                    if (t < Convert.ToInt32(ak, System.Globalization.CultureInfo.CurrentCulture) && p < 3) { treffer = false; }
-                    if (t > Convert.ToInt32(ak, System.Globalization.CultureInfo.CurrentCulture))
+                    int webPart = Convert.ToInt32(webVerSplit.GetValue(p), System.Globalization.CultureInfo.CurrentCulture);
+                    if (webPart < Convert.ToInt32(appPart, System.Globalization.CultureInfo.CurrentCulture) && p < 3) { versionOK = false; }
+                    if (webPart > Convert.ToInt32(appPart, System.Globalization.CultureInfo.CurrentCulture))
                     {
-                        if (treffer) { return true; }
+                        if (versionOK) { return true; }
                     }
                     p++;
                 }
@@ -271,51 +271,51 @@ namespace renamerV2
 
         internal static void GetNewUpdater(string newVer)
         {
-            string innerDlUrl = "http://renamer-updates.example/updater";
-            string innerDlUrl1 = "";
-            string BeforeFileName1 = "";
-            string AfterFileName1 = "";
+            string updateCfgUrl = "http://renamer-updates.example/updater";
+            string dlUrl = "";
+            string strBeforeFileName = "";
+            string strAfterFileName = "";
 
             refreshStatus1("Update: Found new Updater v" + newVer + " ...\r\n");
             refreshStatus1("grab some Informations for Download from Web\r\n");
-            refreshStatus1("   connecting '" + innerDlUrl + "' ...");
-            string[] status = null;
-            try { status = webCli.DownloadString(innerDlUrl).Split('\n'); refreshStatus1(" Ok\r\n"); }
+            refreshStatus1("   connecting '" + updateCfgUrl + "' ...");
+            string[] updateCfg = null;
+            try { updateCfg = webCli.DownloadString(updateCfgUrl).Split('\n'); refreshStatus1(" Ok\r\n"); }
             catch (WebException ex) { refreshStatus1(" Failed!\r\n");refreshStatus1(ex.Message + "\r\n"); if (cfg.LogExtended) { refreshStatus1("   ERROR Details: \r\n" + ex.ToString() + "\r\n"); } refreshStatus1("\r\n"); }
-            if (status == null) { return; }
+            if (updateCfg == null) { return; }
 
-            string streamer = "";
-            foreach (string line in status) {
+            string updateFilesLine = "";
+            foreach (string line in updateCfg) {
                 if (!line.StartsWith("#", System.StringComparison.CurrentCulture))
                 {
                     if (line.Contains("=")) {	//Ini-like
-                        string[] temp = line.Split(new[] { '=' }, 2);
-                        switch (temp[0]) {
+                        string[] pair = line.Split(new[] { '=' }, 2);
+                        switch (pair[0]) {
                             case "DlUrl":
-                                innerDlUrl1 = temp[1];
+                                dlUrl = pair[1];
                                 break;
                             case "strBeforeFileName":
-                                BeforeFileName1 = temp[1];
+                                strBeforeFileName = pair[1];
                                 break;
                             case "strAfterFileName":
-                                AfterFileName1 = temp[1];
+                                strAfterFileName = pair[1];
                                 break;
                         }	//end switch
                     } else {
-                        if (!string.IsNullOrEmpty(streamer) && !string.IsNullOrEmpty(line)) {
-                            streamer += "@";
+                        if (!string.IsNullOrEmpty(updateFilesLine) && !string.IsNullOrEmpty(line)) {
+                            updateFilesLine += "@";
                         }
                         if (!string.IsNullOrEmpty(line)) {
-                            streamer += line;
+                            updateFilesLine += line;
                         }
                     }
                 }
             }
-            string[] files = streamer.Split('@');
+            string[] files = updateFilesLine.Split('@');
             foreach (string file in files) {
                 try {
                     string[] records = file.Split ('|');
-                    GetFileFromSF(innerDlUrl1.Replace("%FILEPATH%", records[0]), BeforeFileName1, AfterFileName1, records[1]);
+                    GetFileFromSF(dlUrl.Replace("%FILEPATH%", records[0]), strBeforeFileName, strAfterFileName, records[1]);
                 } catch (Exception ex) {
                     refreshStatus1("   Error: can't update '" + file + "'\r\n          " + ex.Message + "\r\n");
                 }
@@ -326,10 +326,10 @@ namespace renamerV2
         {
             //Get the actual downloadlink from the sf-pref-page
             int intStartPos = FileUrl.LastIndexOf(strBeforeFileName) + strBeforeFileName.Length;
-            int intStopPos = FileUrl.LastIndexOf(strAfterFileName) - intStartPos;
-            string tmpStr = FileUrl.Substring(intStartPos, intStopPos);
+            int filePathLength = FileUrl.LastIndexOf(strAfterFileName) - intStartPos;
+            string filePathInUrl = FileUrl.Substring(intStartPos, filePathLength);
 
-            string[] downloadLinkParts = tmpStr.Split('/');
+            string[] downloadLinkParts = filePathInUrl.Split('/');
             string FileName = downloadLinkParts[downloadLinkParts.Length - 1];
 
             string Replace_file = (cfg.IsLinux ? Application.StartupPath + cfg.Slash : "") + FileName;
