@@ -414,11 +414,11 @@ namespace renamerV2.Objects
                                 renamer.refreshStatus1("Deleted File:\r\n  " + le.Old + "\r\n");
                             }
                         }
-                        catch (System.SystemException sex) {
+                        catch (System.SystemException ex) {
                             renamer.refreshStatus1("ERROR: Can't delete File \r\n       " + le.Old + "\r\n");
-                            renamer.refreshStatus1("       " + sex.Message + "\r\n");
+                            renamer.refreshStatus1("       " + ex.Message + "\r\n");
                             if (renamer.cfg.LogExtended) {
-                                renamer.refreshStatus1("ERROR Details " + sex.ToString() + "\r\n");
+                                renamer.refreshStatus1("ERROR Details " + ex.ToString() + "\r\n");
                             }
                             renamer.refreshStatus1("\r\n");
                             // Failures are gathered so the caller can report them after the run.
@@ -437,16 +437,16 @@ namespace renamerV2.Objects
                                                  "  New: " + le.New + "\r\n");
                             }
                         }
-                        catch (System.SystemException sex) {
+                        catch (System.SystemException ex) {
                             renamer.refreshStatus1("ERROR: Can't rename File \r\n       " + le.Old + "\r\n");
-                            renamer.refreshStatus1("       " + sex.Message + "\r\n");
+                            renamer.refreshStatus1("       " + ex.Message + "\r\n");
                             if (ExtendedOutput) {
                                 renamer.refreshStatus1("  Old: " + le.Old + "\r\n" +
                                                  "  New: " + le.New + "\r\n" +
                                                  "  Type: " + le.Type + "\r\n");
                             }
                             if (renamer.cfg.LogExtended) {
-                                renamer.refreshStatus1("ERROR Details " + sex.ToString() + "\r\n");
+                                renamer.refreshStatus1("ERROR Details " + ex.ToString() + "\r\n");
                             }
                             renamer.refreshStatus1("\r\n");
                             FailedItems.Add(le);
@@ -480,10 +480,9 @@ namespace renamerV2.Objects
                         // exits.
                         process.WaitForExit();
 
-                        int ExitCode = process.ExitCode;
                         // Only exit code 0 counts as success. Other codes are logged and add the
                         // entry to FailedItems.
-                        if (ExitCode == 0) {
+                        if (process.ExitCode == 0) {
                             if (ExtendedOutput) {
                                 renamer.refreshStatus1("Successfully extracted: " + le.Old + "\r\n" + "  into: " + le.New + "\r\n");
                             }
@@ -494,8 +493,8 @@ namespace renamerV2.Objects
                         }
                         process.Close();
                     }
-                    catch (System.SystemException sex) {
-                        renamer.refreshStatus1("ERROR: Can't start 7za for " + le.Old + "\r\n       " + sex.Message + "\r\n");
+                    catch (System.SystemException ex) {
+                        renamer.refreshStatus1("ERROR: Can't start 7za for " + le.Old + "\r\n       " + ex.Message + "\r\n");
                         FailedItems.Add(le);
                     }
                     renamer.mf.progressBar1.PerformStep();
@@ -518,16 +517,16 @@ namespace renamerV2.Objects
                                          "  New: " + le.New + "\r\n");
                     }
                 }
-                catch (System.SystemException sex) {
+                catch (System.SystemException ex) {
                     renamer.refreshStatus1("ERROR: Can't rename directory \r\n       " + le.Old + "\r\n");
-                    renamer.refreshStatus1("       " + sex.Message + "\r\n");
+                    renamer.refreshStatus1("       " + ex.Message + "\r\n");
                     if (ExtendedOutput) {
                         renamer.refreshStatus1("  Old: " + le.Old + "\r\n" +
                              "  New: " + le.New + "\r\n" +
                              "  Type: " + le.Type + "\r\n");
                     }
                     if (renamer.cfg.LogExtended) {
-                        renamer.refreshStatus1("ERROR Details " + sex.ToString() + "\r\n");
+                        renamer.refreshStatus1("ERROR Details " + ex.ToString() + "\r\n");
                     }
                     renamer.refreshStatus1("\r\n");
                     FailedItems.Add(le);
@@ -563,11 +562,11 @@ namespace renamerV2.Objects
                     try {
                         files = Directory.GetFiles(root, "*");
                     }
-                    catch (System.SystemException sex) {
+                    catch (System.SystemException ex) {
                         renamer.refreshStatus1("ERROR: Can't get files from directory " + root + "\r\n");
-                        renamer.refreshStatus1("       " + sex.Message + "\r\n");
+                        renamer.refreshStatus1("       " + ex.Message + "\r\n");
                         if (renamer.cfg.LogExtended) {
-                            renamer.refreshStatus1("ERROR Details " + sex.ToString() + "\r\n");
+                            renamer.refreshStatus1("ERROR Details " + ex.ToString() + "\r\n");
                         }
                         renamer.refreshStatus1("\r\n");
                     }
@@ -585,11 +584,11 @@ namespace renamerV2.Objects
                     try {
                         dirs = Directory.GetDirectories(root);
                     }
-                    catch (System.SystemException sex) {
+                    catch (System.SystemException ex) {
                         renamer.refreshStatus1("ERROR: Can't get Directories in '" + root + "'\r\n");
-                        renamer.refreshStatus1("       " + sex.Message + "\r\n");
+                        renamer.refreshStatus1("       " + ex.Message + "\r\n");
                         if (renamer.cfg.LogExtended) {
-                            renamer.refreshStatus1("ERROR Details " + sex.ToString() + "\r\n");
+                            renamer.refreshStatus1("ERROR Details " + ex.ToString() + "\r\n");
                         }
                         renamer.refreshStatus1("\r\n");
                     }
@@ -617,13 +616,11 @@ namespace renamerV2.Objects
                             foreach (string ext in DelExtList) {
                                 // The extension match ignores case, so ".NFO" also matches ".nfo".
                                 if (fi.Extension.ToLower() == ext.ToLower()) {
-                                    var tmpElem = new ListElement(fi.FullName, "", (int)cfg.Types.toDel);
-
                                     if (renamer.cfg.Debug) {
                                         renamer.refreshStatus1("Debug: add to del '" + fi.FullName + "'\r\n");
                                     }
 
-                                    ItemList.Add(tmpElem);
+                                    ItemList.Add(new ListElement(fi.FullName, "", (int)cfg.Types.toDel));
                                     delIt = true;
                                     break;
                                 }
@@ -644,9 +641,7 @@ namespace renamerV2.Objects
                                             renamer.refreshStatus1("Debug: fi.FullName '" + fi.FullName + "', newFile '" + newFile + "'\r\n");
                                         }
 
-                                        var tmpElem = new ListElement(fi.FullName, newFile, (int)cfg.Types.files);
-
-                                        ItemList.Add(tmpElem);
+                                        ItemList.Add(new ListElement(fi.FullName, newFile, (int)cfg.Types.files));
                                         break;
                                     }
                                 }
@@ -659,10 +654,10 @@ namespace renamerV2.Objects
                             string[] olds = oldDir.Split(renamer.cfg.Slash);
                             // The last path segment is the folder's own name, and delDir rebuilds
                             // the parent path with a trailing separator.
-                            string oldDirName = olds[olds.Length - 1].ToString(),
+                            string oldDirName = olds[olds.Length - 1],
                                    delDir = string.Empty;
                             for (int i = 0; i < olds.Length - 1; i++) {
-                                delDir += olds[i].ToString() + renamer.cfg.Slash;
+                                delDir += olds[i] + renamer.cfg.Slash;
                             }
                             foreach (string arg in SearchList) {
                                 if (oldDirName.Contains(arg)) {
@@ -678,9 +673,7 @@ namespace renamerV2.Objects
                                     // The scan depth is stored as Type here. That is how GenLists
                                     // tells directory entries apart from file and delete entries
                                     // and how it orders them.
-                                    var tmpElem = new ListElement(oldDir, newDir, subCounter);
-
-                                    ItemList.Add(tmpElem);
+                                    ItemList.Add(new ListElement(oldDir, newDir, subCounter));
                                     break;
                                 }
                             }
@@ -704,9 +697,7 @@ namespace renamerV2.Objects
                                     renamer.refreshStatus1("Debug: fi.FullName '" + fi.FullName + "', fileDir '" + fileDir + "'\r\n");
                                 }
 
-                                var tmpElem = new ListElement(fi.FullName, fileDir, (int)cfg.Types.files);
-
-                                ItemList.Add(tmpElem);
+                                ItemList.Add(new ListElement(fi.FullName, fileDir, (int)cfg.Types.files));
                                 break;
                             }
                         }
@@ -750,8 +741,8 @@ namespace renamerV2.Objects
                                                 newName = fileDir + renamer.cfg.Slash + searchArg + renamer.cfg.Slash + fileName;
                                                 break;
                                             }
-                                            catch (System.SystemException sex) {
-                                                renamer.refreshStatus1("ERROR: Can't create directory " + fileDir + renamer.cfg.Slash + searchArg + "\r\n       " + sex.Message + "\r\n");
+                                            catch (System.SystemException ex) {
+                                                renamer.refreshStatus1("ERROR: Can't create directory " + fileDir + renamer.cfg.Slash + searchArg + "\r\n       " + ex.Message + "\r\n");
                                             }
                                             break;
                                         }
@@ -782,9 +773,7 @@ namespace renamerV2.Objects
                                                            "     newName '" + newName + "'\r\n");
                                 }
 
-                                var tmpElem = new ListElement(fi.FullName, newName, (int)cfg.Types.files);
-
-                                ItemList.Add(tmpElem);
+                                ItemList.Add(new ListElement(fi.FullName, newName, (int)cfg.Types.files));
                             }
                         }
                     }
@@ -863,9 +852,7 @@ namespace renamerV2.Objects
                                                                "     newName '" + newName + "'\r\n");
                                     }
 
-                                    var tmpElem = new ListElement(fi.FullName, newName, (int)cfg.Types.files);
-
-                                    ItemList.Add(tmpElem);
+                                    ItemList.Add(new ListElement(fi.FullName, newName, (int)cfg.Types.files));
                                 }
                             }
                         }

@@ -82,13 +82,13 @@ namespace renamerV2.Objects
                     newF = BakNameGen(origFile, bakPath, chkExistence);
                 }
             }
-            catch (System.SystemException sex)
+            catch (System.SystemException ex)
             {
                 renamer.refreshStatus1("ERROR: Cant check for file (" + newF + ")\r\n\r\n");
-                renamer.refreshStatus1("       " + sex.Message + "\r\n");
+                renamer.refreshStatus1("       " + ex.Message + "\r\n");
                 if (renamer.cfg.LogExtended)
                 {
-                    renamer.refreshStatus1("ERROR Details " + sex.ToString() + "\r\n");
+                    renamer.refreshStatus1("ERROR Details " + ex.ToString() + "\r\n");
                 }
                 renamer.refreshStatus1("\r\n");
             }
