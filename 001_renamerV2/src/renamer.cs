@@ -40,7 +40,7 @@ namespace renamerV2
                 refreshStatus1("ERROR\r\nSelected Path not found! Action aborted!\r\n\r\n");
                 return;
             }
-            if (rn.SearchList.Count == 0 && Tool < 3)                   // no searchitem added
+            if (rn.SearchList.Count == 0 && Tool < (int)Objects.cfg.ToolNames.Folderer)                   // no searchitem added
             {
                 refreshStatus1("OK\r\nCheck for Strings ... ERROR\r\nNo String given to remove or change! Renaming aborted!\r\n\r\n");
                 return;
@@ -56,7 +56,7 @@ namespace renamerV2
             refreshStatus1("~~~~~~~~~~~~~~~~~~~~~   Scan-Summary   ~~~~~~~~~~~~~~~~~~~~\r\n");
             refreshStatus1(" Files  : "+rn.FileItems.Count+"\r\n");
             refreshStatus1(" Folders: "+rn.FolderItems.Count+"\r\n");
-            if (Tool == 0)
+            if (Tool == (int)Objects.cfg.ToolNames.RemoverTool)
             {
                 refreshStatus1(" nfo/url: " + rn.DelItems.Count + "\r\n");
             }

@@ -113,7 +113,7 @@ namespace renamerV2.Objects
 			LosFile = IsLinux ? Application.StartupPath + Slash + "list_of_strings.txt" : "list_of_strings.txt";
 			BakDir = IsLinux ? Application.StartupPath + Slash + "Backups" : "Backups";
 			// Portable mode is on by default only off Linux.
-			Portable_Mode = IsLinux ? false : true;
+			Portable_Mode = !IsLinux;
 			Show_Experimental = false;
 			// The Unpacker tab and the Unfolderer controls start hidden. They are restored after
 			// loading only if Show_Experimental is set.
@@ -471,7 +471,7 @@ namespace renamerV2.Objects
 									{
 										// Unlike the Remover and Changer flags, an empty value
 										// here sets false even though the default is true.
-										Folderer_cbLog = (value == "1") ? true : false;
+										Folderer_cbLog = value == "1";
 									}
 									else
 									{
@@ -484,7 +484,7 @@ namespace renamerV2.Objects
 									if ( (value == "0") || (value == "1") || (string.IsNullOrEmpty(value)) )
 									{
 										// An empty value sets false, the same as "0".
-										Folderer_cbRecursive = (value == "1") ? true : false;
+										Folderer_cbRecursive = value == "1";
 									}
 									else
 									{
@@ -496,7 +496,7 @@ namespace renamerV2.Objects
 								case "Folderer_cbCaseSens":
 									if ( (value == "0") || (value == "1") || (string.IsNullOrEmpty(value)) )
 									{
-										Folderer_cbCaseSens = (value == "1") ? true : false;
+										Folderer_cbCaseSens = value == "1";
 									}
 									else
 									{
@@ -568,7 +568,7 @@ namespace renamerV2.Objects
 								case "Unpacker_cbLog":
 									if ( (value == "0") || (value == "1") || (string.IsNullOrEmpty(value)) )
 									{
-										Unpacker_cbLog = (value == "1") ? true : false;
+										Unpacker_cbLog = value == "1";
 									}
 									else
 									{
@@ -580,7 +580,7 @@ namespace renamerV2.Objects
 								case "Unpacker_cbRecursive":									
 									if ( (value == "0") || (value == "1") || (string.IsNullOrEmpty(value)) )
 									{
-										Unpacker_cbRecursive = (value == "1") ? true : false;
+										Unpacker_cbRecursive = value == "1";
 									}
 									else
 									{
@@ -830,9 +830,9 @@ namespace renamerV2.Objects
 		//--- Configruation (program) - Settings ---
 		public bool IsLinux
 		{
-			// PlatformID values 4 (Unix), 6 (MacOSX) and 128 (the older Mono Unix value) all count
-			// as Linux here.
-			get { int p = (int) Environment.OSVersion.Platform; return (p == 4) || (p == 6) || (p == 128); }
+			// Unix, MacOSX and 128 (the older Mono Unix value, which PlatformID has no name for) all
+			// count as Linux here.
+			get { PlatformID p = Environment.OSVersion.Platform; return (p == PlatformID.Unix) || (p == PlatformID.MacOSX) || ((int) p == 128); }
 		}
 
 		// Remover-Settings

@@ -780,7 +780,7 @@ namespace renamerV2.Objects
                     else // SimpleFolderer
                     {
                         // Check CutAtList
-                        bool rightFolder = (renamer.rn.CutAtList.Count > 0 ? false : true);
+                        bool rightFolder = renamer.rn.CutAtList.Count == 0;
                         string catchedAt = "";
                         // If the folder to scan (byc user var WorkDir) does contain a CutAt element
                         foreach (string arg in renamer.rn.CutAtList) {

@@ -39,7 +39,7 @@ namespace Updater.Objects
             Proxy_User = "";
             Proxy_Pass = "";
             BakDir = IsLinux ? UpdatePath + "Backups" : "Backups";
-            Portable_Mode = IsLinux ? false : true;
+            Portable_Mode = !IsLinux;
             Update_OnStart = false;
             Update_Auto = false;
             Update_PreserveUpdated = false;
@@ -282,8 +282,8 @@ namespace Updater.Objects
         {
             get
             {
-                int pn = (int)Environment.OSVersion.Platform;
-                return (pn == 4) || (pn == 6) || (pn == 128);
+                PlatformID pn = Environment.OSVersion.Platform;
+                return (pn == PlatformID.Unix) || (pn == PlatformID.MacOSX) || ((int)pn == 128);
             }
         }
         
