@@ -29,30 +29,26 @@ namespace renamerV2.Objects
 
         public string BakNameGen(string origFile, string bakPath, bool chkExistence)
         {
-            string newF = "",
-                   newN = "";
+            string bakPathFile = "",
+                   genNamePart = "";
 
             #region Create new backup name
-            // The time is written as "day.month.year hour:minute:second" whatever the culture.
-            string[] tmpDT = System.DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture).Split(' ');
-            string[] tmpD = tmpDT[0].Split('.');
-            // The date is rebuilt as year, month, day, so that name prefixes sort by time.
-            string outDate = tmpD[2] + tmpD[1] + tmpD[0];
-            string[] tmpT = tmpDT[1].Split(':');
-            string outTime = tmpT[0] + tmpT[1] + tmpT[2];
+            // The stamp is year, month, day, hour, minute, second whatever the culture, so that
+            // name prefixes sort by time.
+            string stamp = System.DateTime.Now.ToString("yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture);
 
-            string[] tmpN = origFile.Split(renamer.cfg.Slash);
-            int origFileLength = tmpN.GetLength(0);
-            string origFileName = tmpN[origFileLength - 1];
+            string[] origFileSplit = origFile.Split(renamer.cfg.Slash);
+            int origFileSplitLen = origFileSplit.GetLength(0);
+            string origFileName = origFileSplit[origFileSplitLen - 1];
 
-            // The backup name is a yyyyMMddHHmmss-style stamp, then "_", then the original name.
-            newN = outDate + outTime + "_" + origFileName;
+            // The backup name is the stamp, then "_", then the original name.
+            genNamePart = stamp + "_" + origFileName;
 
-            if (origFileLength > 1)
+            if (origFileSplitLen > 1)
             {
-                for (int i = 0; i < origFileLength - 1; i++)
+                for (int i = 0; i < origFileSplitLen - 1; i++)
                 {
-                    newF += tmpN[i] + renamer.cfg.Slash;
+                    bakPathFile += origFileSplit[i] + renamer.cfg.Slash;
                 }
             }
             #endregion
@@ -64,27 +60,27 @@ namespace renamerV2.Objects
                 {
                     bakPath = bakPath + renamer.cfg.Slash;
                 }
-                newF = bakPath + newN;
+                bakPathFile = bakPath + genNamePart;
             }
             else
             {
                 // Without a backup path, the backup sits next to the original file.
-                newF += newN;
+                bakPathFile += genNamePart;
             }
 
             try
             {
-                if (chkExistence && File.Exists(newF))
+                if (chkExistence && File.Exists(bakPathFile))
                 {
                     // The stamp counts seconds, so the next second gives a new name in the same
                     // folder.
                     System.Threading.Thread.Sleep(1000);
-                    newF = BakNameGen(origFile, bakPath, chkExistence);
+                    bakPathFile = BakNameGen(origFile, bakPath, chkExistence);
                 }
             }
             catch (System.SystemException ex)
             {
-                renamer.refreshStatus1("ERROR: Cant check for file (" + newF + ")\r\n\r\n");
+                renamer.refreshStatus1("ERROR: Cant check for file (" + bakPathFile + ")\r\n\r\n");
                 renamer.refreshStatus1("       " + ex.Message + "\r\n");
                 if (renamer.cfg.LogExtended)
                 {
@@ -93,7 +89,7 @@ namespace renamerV2.Objects
                 renamer.refreshStatus1("\r\n");
             }
 
-            return newF;
+            return bakPathFile;
         }
 
         public void OpenUrl(string url)

@@ -28,16 +28,11 @@ namespace Updater.Objects
             string bakPathFile = "";
             string genNamePart;
 
-            string dt = DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
-            string[] tmpDate = dt.Split(' ');
-            string[] tmpDate1 = tmpDate[0].Split('.');
-            string tmpDate2 = tmpDate1[2] + tmpDate1[1] + tmpDate1[0];
-            string[] tmpTime = tmpDate[1].Split(':');
-            string tmpTime2 = tmpTime[0] + tmpTime[1] + tmpTime[2];
+            string stamp = DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture);
             string[] foSplit = origFile.Split(Updater.cfg.Slash);
             int foSplitLen = foSplit.GetLength(0);
             string fileName = foSplit[foSplitLen - 1];
-            genNamePart = tmpDate2 + tmpTime2 + "_" + fileName;
+            genNamePart = stamp + "_" + fileName;
 
             if (foSplitLen > 1)
             {
