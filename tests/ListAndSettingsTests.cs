@@ -35,7 +35,7 @@ namespace renamerV2.Tests
 		{
 			MainForm mf = Start("Changer_tbOldStr=old", "Update_AutoWaitBeforeClose=20", "Remover_rbFiles=1", "Changer_rbDirectories=1");
 			SettingMngrForm.cfg = renamer.cfg;
-			Assert.True(mf.rBtn1.Checked && mf.rBtn3.Checked);
+			Assert.True(mf.rbRemoverFiles.Checked && mf.rbChangerDirs.Checked);
 
 			SettingMngrForm.SettingMngrInit();
 			Assert.False(mf.btnSettings.Enabled);

@@ -13,14 +13,14 @@ namespace renamerV2.Tests
 
 			Assert.Contains("Loading Configuration from " + cfgFile + " ... Configuration loaded", Status);
 			Assert.Equal(dir, mf.tbRemoverWorkDir.Text);
-			Assert.False(mf.cbRecursive2.Checked);
+			Assert.False(mf.cbRecRemover.Checked);
 			Assert.True(mf.cbDelNfo.Checked);
 			Assert.Equal("old", mf.tbAlt.Text);
 			Assert.Equal("new", mf.tbNeu.Text);
 			Assert.Equal("a;b", mf.tbFoldererContains.Text);
 			Assert.Equal(".7z", mf.cBoxUnpackerEnding.Text);
 			// the designer's radio buttons are Config's defaults
-			Assert.True(mf.rBtn2.Checked && mf.rBtn5.Checked && mf.rbFolderer.Checked);
+			Assert.True(mf.rbRemoverBoth.Checked && mf.rbChangerBoth.Checked && mf.rbFolderer.Checked);
 			// experimental tools stay hidden
 			Assert.False(mf.tabControl1.TabPages.Contains(mf.tabUnpacker));
 		}

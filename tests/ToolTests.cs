@@ -47,7 +47,7 @@ namespace renamerV2.Tests
 		{
 			MainForm mf = Start("Changer_WorkDir=" + dir + "/w", "Changer_tbOldStr=old", "Changer_tbNewStr=new");
 			Make("w/old.txt", "w/old-dir/old2.txt");
-			mf.rBtn4.Checked = true;
+			mf.rbChangerFiles.Checked = true;
 
 			Run(mf.tabChanger);
 

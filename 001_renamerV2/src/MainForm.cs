@@ -23,13 +23,13 @@ namespace renamerV2
 		internal Panel panelAbout;
 		private Label labelRemover;
 		internal TextBox tbRemoverWorkDir;
-		internal CheckBox cbRecursive2;
-		internal RadioButton rBtn0;
-		internal RadioButton rBtn1;
-		internal RadioButton rBtn2;
+		internal CheckBox cbRecRemover;
+		internal RadioButton rbRemoverDirs;
+		internal RadioButton rbRemoverFiles;
+		internal RadioButton rbRemoverBoth;
 		internal CheckBox cbDelNfo;
 		internal CheckBox cbDelUrl;
-		internal CheckBox cbLog2;
+		internal CheckBox cbLogRemover;
 		internal CheckBox cbCsRemover;
 		private Label labelLos;
 		internal ListBox lbData;
@@ -40,11 +40,11 @@ namespace renamerV2
 		private Button btnSaveLosAs;
 		private Label labelChanger;
 		internal TextBox tbChangerWorkDir;
-		internal CheckBox cbRecursive1;
-		internal RadioButton rBtn3;
-		internal RadioButton rBtn4;
-		internal RadioButton rBtn5;
-		internal CheckBox cbLog1;
+		internal CheckBox cbRecChanger;
+		internal RadioButton rbChangerDirs;
+		internal RadioButton rbChangerFiles;
+		internal RadioButton rbChangerBoth;
+		internal CheckBox cbLogChanger;
 		internal CheckBox cbCsChanger;
 		private Label labelAlt;
 		internal TextBox tbAlt;
@@ -55,7 +55,7 @@ namespace renamerV2
 		internal CheckBox cbFoldererRec;
 		internal RadioButton rbFolderer;
 		internal RadioButton rbUnfolderer;
-		internal CheckBox cbLog3;
+		internal CheckBox cbLogFolderer;
 		internal CheckBox cbCsFolderer;
 		private Label labelContains;
 		internal TextBox tbFoldererContains;
@@ -231,13 +231,13 @@ namespace renamerV2
 			this.tabRemover = new System.Windows.Forms.TabPage();
 			this.labelRemover = new System.Windows.Forms.Label();
 			this.tbRemoverWorkDir = new System.Windows.Forms.TextBox();
-			this.cbRecursive2 = new System.Windows.Forms.CheckBox();
-			this.rBtn0 = new System.Windows.Forms.RadioButton();
-			this.rBtn1 = new System.Windows.Forms.RadioButton();
-			this.rBtn2 = new System.Windows.Forms.RadioButton();
+			this.cbRecRemover = new System.Windows.Forms.CheckBox();
+			this.rbRemoverDirs = new System.Windows.Forms.RadioButton();
+			this.rbRemoverFiles = new System.Windows.Forms.RadioButton();
+			this.rbRemoverBoth = new System.Windows.Forms.RadioButton();
 			this.cbDelNfo = new System.Windows.Forms.CheckBox();
 			this.cbDelUrl = new System.Windows.Forms.CheckBox();
-			this.cbLog2 = new System.Windows.Forms.CheckBox();
+			this.cbLogRemover = new System.Windows.Forms.CheckBox();
 			this.cbCsRemover = new System.Windows.Forms.CheckBox();
 			this.labelLos = new System.Windows.Forms.Label();
 			this.lbData = new System.Windows.Forms.ListBox();
@@ -249,11 +249,11 @@ namespace renamerV2
 			this.tabChanger = new System.Windows.Forms.TabPage();
 			this.labelChanger = new System.Windows.Forms.Label();
 			this.tbChangerWorkDir = new System.Windows.Forms.TextBox();
-			this.cbRecursive1 = new System.Windows.Forms.CheckBox();
-			this.rBtn3 = new System.Windows.Forms.RadioButton();
-			this.rBtn4 = new System.Windows.Forms.RadioButton();
-			this.rBtn5 = new System.Windows.Forms.RadioButton();
-			this.cbLog1 = new System.Windows.Forms.CheckBox();
+			this.cbRecChanger = new System.Windows.Forms.CheckBox();
+			this.rbChangerDirs = new System.Windows.Forms.RadioButton();
+			this.rbChangerFiles = new System.Windows.Forms.RadioButton();
+			this.rbChangerBoth = new System.Windows.Forms.RadioButton();
+			this.cbLogChanger = new System.Windows.Forms.CheckBox();
 			this.cbCsChanger = new System.Windows.Forms.CheckBox();
 			this.labelAlt = new System.Windows.Forms.Label();
 			this.tbAlt = new System.Windows.Forms.TextBox();
@@ -265,7 +265,7 @@ namespace renamerV2
 			this.cbFoldererRec = new System.Windows.Forms.CheckBox();
 			this.rbFolderer = new System.Windows.Forms.RadioButton();
 			this.rbUnfolderer = new System.Windows.Forms.RadioButton();
-			this.cbLog3 = new System.Windows.Forms.CheckBox();
+			this.cbLogFolderer = new System.Windows.Forms.CheckBox();
 			this.cbCsFolderer = new System.Windows.Forms.CheckBox();
 			this.labelContains = new System.Windows.Forms.Label();
 			this.tbFoldererContains = new System.Windows.Forms.TextBox();
@@ -319,13 +319,13 @@ namespace renamerV2
 			this.tabRemover.BackColor = System.Drawing.SystemColors.Control;
 			this.tabRemover.Controls.Add(this.labelRemover);
 			this.tabRemover.Controls.Add(this.tbRemoverWorkDir);
-			this.tabRemover.Controls.Add(this.cbRecursive2);
-			this.tabRemover.Controls.Add(this.rBtn0);
-			this.tabRemover.Controls.Add(this.rBtn1);
-			this.tabRemover.Controls.Add(this.rBtn2);
+			this.tabRemover.Controls.Add(this.cbRecRemover);
+			this.tabRemover.Controls.Add(this.rbRemoverDirs);
+			this.tabRemover.Controls.Add(this.rbRemoverFiles);
+			this.tabRemover.Controls.Add(this.rbRemoverBoth);
 			this.tabRemover.Controls.Add(this.cbDelNfo);
 			this.tabRemover.Controls.Add(this.cbDelUrl);
-			this.tabRemover.Controls.Add(this.cbLog2);
+			this.tabRemover.Controls.Add(this.cbLogRemover);
 			this.tabRemover.Controls.Add(this.cbCsRemover);
 			this.tabRemover.Controls.Add(this.labelLos);
 			this.tabRemover.Controls.Add(this.lbData);
@@ -358,42 +358,42 @@ namespace renamerV2
 			this.tbRemoverWorkDir.Size = new System.Drawing.Size(520, 20);
 			this.tbRemoverWorkDir.TabIndex = 1;
 			// 
-			// cbRecursive2
+			// cbRecRemover
 			// 
-			this.cbRecursive2.Location = new System.Drawing.Point(6, 50);
-			this.cbRecursive2.Name = "cbRecursive2";
-			this.cbRecursive2.Size = new System.Drawing.Size(110, 20);
-			this.cbRecursive2.TabIndex = 2;
-			this.cbRecursive2.Text = "Recursive";
-			this.cbRecursive2.UseVisualStyleBackColor = true;
+			this.cbRecRemover.Location = new System.Drawing.Point(6, 50);
+			this.cbRecRemover.Name = "cbRecRemover";
+			this.cbRecRemover.Size = new System.Drawing.Size(110, 20);
+			this.cbRecRemover.TabIndex = 2;
+			this.cbRecRemover.Text = "Recursive";
+			this.cbRecRemover.UseVisualStyleBackColor = true;
 			// 
-			// rBtn0
+			// rbRemoverDirs
 			// 
-			this.rBtn0.Location = new System.Drawing.Point(6, 74);
-			this.rBtn0.Name = "rBtn0";
-			this.rBtn0.Size = new System.Drawing.Size(110, 20);
-			this.rBtn0.TabIndex = 3;
-			this.rBtn0.Text = "Directories";
-			this.rBtn0.UseVisualStyleBackColor = true;
+			this.rbRemoverDirs.Location = new System.Drawing.Point(6, 74);
+			this.rbRemoverDirs.Name = "rbRemoverDirs";
+			this.rbRemoverDirs.Size = new System.Drawing.Size(110, 20);
+			this.rbRemoverDirs.TabIndex = 3;
+			this.rbRemoverDirs.Text = "Directories";
+			this.rbRemoverDirs.UseVisualStyleBackColor = true;
 			// 
-			// rBtn1
+			// rbRemoverFiles
 			// 
-			this.rBtn1.Location = new System.Drawing.Point(6, 96);
-			this.rBtn1.Name = "rBtn1";
-			this.rBtn1.Size = new System.Drawing.Size(110, 20);
-			this.rBtn1.TabIndex = 4;
-			this.rBtn1.Text = "Files";
-			this.rBtn1.UseVisualStyleBackColor = true;
+			this.rbRemoverFiles.Location = new System.Drawing.Point(6, 96);
+			this.rbRemoverFiles.Name = "rbRemoverFiles";
+			this.rbRemoverFiles.Size = new System.Drawing.Size(110, 20);
+			this.rbRemoverFiles.TabIndex = 4;
+			this.rbRemoverFiles.Text = "Files";
+			this.rbRemoverFiles.UseVisualStyleBackColor = true;
 			// 
-			// rBtn2
+			// rbRemoverBoth
 			// 
-			this.rBtn2.Checked = true;
-			this.rBtn2.Location = new System.Drawing.Point(6, 118);
-			this.rBtn2.Name = "rBtn2";
-			this.rBtn2.Size = new System.Drawing.Size(110, 20);
-			this.rBtn2.TabIndex = 5;
-			this.rBtn2.Text = "both";
-			this.rBtn2.UseVisualStyleBackColor = true;
+			this.rbRemoverBoth.Checked = true;
+			this.rbRemoverBoth.Location = new System.Drawing.Point(6, 118);
+			this.rbRemoverBoth.Name = "rbRemoverBoth";
+			this.rbRemoverBoth.Size = new System.Drawing.Size(110, 20);
+			this.rbRemoverBoth.TabIndex = 5;
+			this.rbRemoverBoth.Text = "both";
+			this.rbRemoverBoth.UseVisualStyleBackColor = true;
 			// 
 			// cbDelNfo
 			// 
@@ -413,14 +413,14 @@ namespace renamerV2
 			this.cbDelUrl.Text = "Delete *.url";
 			this.cbDelUrl.UseVisualStyleBackColor = true;
 			// 
-			// cbLog2
+			// cbLogRemover
 			// 
-			this.cbLog2.Location = new System.Drawing.Point(120, 96);
-			this.cbLog2.Name = "cbLog2";
-			this.cbLog2.Size = new System.Drawing.Size(120, 20);
-			this.cbLog2.TabIndex = 8;
-			this.cbLog2.Text = "Log";
-			this.cbLog2.UseVisualStyleBackColor = true;
+			this.cbLogRemover.Location = new System.Drawing.Point(120, 96);
+			this.cbLogRemover.Name = "cbLogRemover";
+			this.cbLogRemover.Size = new System.Drawing.Size(120, 20);
+			this.cbLogRemover.TabIndex = 8;
+			this.cbLogRemover.Text = "Log";
+			this.cbLogRemover.UseVisualStyleBackColor = true;
 			// 
 			// cbCsRemover
 			// 
@@ -500,11 +500,11 @@ namespace renamerV2
 			this.tabChanger.BackColor = System.Drawing.SystemColors.Control;
 			this.tabChanger.Controls.Add(this.labelChanger);
 			this.tabChanger.Controls.Add(this.tbChangerWorkDir);
-			this.tabChanger.Controls.Add(this.cbRecursive1);
-			this.tabChanger.Controls.Add(this.rBtn3);
-			this.tabChanger.Controls.Add(this.rBtn4);
-			this.tabChanger.Controls.Add(this.rBtn5);
-			this.tabChanger.Controls.Add(this.cbLog1);
+			this.tabChanger.Controls.Add(this.cbRecChanger);
+			this.tabChanger.Controls.Add(this.rbChangerDirs);
+			this.tabChanger.Controls.Add(this.rbChangerFiles);
+			this.tabChanger.Controls.Add(this.rbChangerBoth);
+			this.tabChanger.Controls.Add(this.cbLogChanger);
 			this.tabChanger.Controls.Add(this.cbCsChanger);
 			this.tabChanger.Controls.Add(this.labelAlt);
 			this.tabChanger.Controls.Add(this.tbAlt);
@@ -534,51 +534,51 @@ namespace renamerV2
 			this.tbChangerWorkDir.Size = new System.Drawing.Size(520, 20);
 			this.tbChangerWorkDir.TabIndex = 1;
 			// 
-			// cbRecursive1
+			// cbRecChanger
 			// 
-			this.cbRecursive1.Location = new System.Drawing.Point(6, 50);
-			this.cbRecursive1.Name = "cbRecursive1";
-			this.cbRecursive1.Size = new System.Drawing.Size(110, 20);
-			this.cbRecursive1.TabIndex = 2;
-			this.cbRecursive1.Text = "Recursive";
-			this.cbRecursive1.UseVisualStyleBackColor = true;
+			this.cbRecChanger.Location = new System.Drawing.Point(6, 50);
+			this.cbRecChanger.Name = "cbRecChanger";
+			this.cbRecChanger.Size = new System.Drawing.Size(110, 20);
+			this.cbRecChanger.TabIndex = 2;
+			this.cbRecChanger.Text = "Recursive";
+			this.cbRecChanger.UseVisualStyleBackColor = true;
 			// 
-			// rBtn3
+			// rbChangerDirs
 			// 
-			this.rBtn3.Location = new System.Drawing.Point(6, 74);
-			this.rBtn3.Name = "rBtn3";
-			this.rBtn3.Size = new System.Drawing.Size(110, 20);
-			this.rBtn3.TabIndex = 3;
-			this.rBtn3.Text = "Directories";
-			this.rBtn3.UseVisualStyleBackColor = true;
+			this.rbChangerDirs.Location = new System.Drawing.Point(6, 74);
+			this.rbChangerDirs.Name = "rbChangerDirs";
+			this.rbChangerDirs.Size = new System.Drawing.Size(110, 20);
+			this.rbChangerDirs.TabIndex = 3;
+			this.rbChangerDirs.Text = "Directories";
+			this.rbChangerDirs.UseVisualStyleBackColor = true;
 			// 
-			// rBtn4
+			// rbChangerFiles
 			// 
-			this.rBtn4.Location = new System.Drawing.Point(6, 96);
-			this.rBtn4.Name = "rBtn4";
-			this.rBtn4.Size = new System.Drawing.Size(110, 20);
-			this.rBtn4.TabIndex = 4;
-			this.rBtn4.Text = "Files";
-			this.rBtn4.UseVisualStyleBackColor = true;
+			this.rbChangerFiles.Location = new System.Drawing.Point(6, 96);
+			this.rbChangerFiles.Name = "rbChangerFiles";
+			this.rbChangerFiles.Size = new System.Drawing.Size(110, 20);
+			this.rbChangerFiles.TabIndex = 4;
+			this.rbChangerFiles.Text = "Files";
+			this.rbChangerFiles.UseVisualStyleBackColor = true;
 			// 
-			// rBtn5
+			// rbChangerBoth
 			// 
-			this.rBtn5.Checked = true;
-			this.rBtn5.Location = new System.Drawing.Point(6, 118);
-			this.rBtn5.Name = "rBtn5";
-			this.rBtn5.Size = new System.Drawing.Size(110, 20);
-			this.rBtn5.TabIndex = 5;
-			this.rBtn5.Text = "both";
-			this.rBtn5.UseVisualStyleBackColor = true;
+			this.rbChangerBoth.Checked = true;
+			this.rbChangerBoth.Location = new System.Drawing.Point(6, 118);
+			this.rbChangerBoth.Name = "rbChangerBoth";
+			this.rbChangerBoth.Size = new System.Drawing.Size(110, 20);
+			this.rbChangerBoth.TabIndex = 5;
+			this.rbChangerBoth.Text = "both";
+			this.rbChangerBoth.UseVisualStyleBackColor = true;
 			// 
-			// cbLog1
+			// cbLogChanger
 			// 
-			this.cbLog1.Location = new System.Drawing.Point(120, 50);
-			this.cbLog1.Name = "cbLog1";
-			this.cbLog1.Size = new System.Drawing.Size(120, 20);
-			this.cbLog1.TabIndex = 6;
-			this.cbLog1.Text = "Log";
-			this.cbLog1.UseVisualStyleBackColor = true;
+			this.cbLogChanger.Location = new System.Drawing.Point(120, 50);
+			this.cbLogChanger.Name = "cbLogChanger";
+			this.cbLogChanger.Size = new System.Drawing.Size(120, 20);
+			this.cbLogChanger.TabIndex = 6;
+			this.cbLogChanger.Text = "Log";
+			this.cbLogChanger.UseVisualStyleBackColor = true;
 			// 
 			// cbCsChanger
 			// 
@@ -628,7 +628,7 @@ namespace renamerV2
 			this.tabFolderer.Controls.Add(this.cbFoldererRec);
 			this.tabFolderer.Controls.Add(this.rbFolderer);
 			this.tabFolderer.Controls.Add(this.rbUnfolderer);
-			this.tabFolderer.Controls.Add(this.cbLog3);
+			this.tabFolderer.Controls.Add(this.cbLogFolderer);
 			this.tabFolderer.Controls.Add(this.cbCsFolderer);
 			this.tabFolderer.Controls.Add(this.labelContains);
 			this.tabFolderer.Controls.Add(this.tbFoldererContains);
@@ -688,14 +688,14 @@ namespace renamerV2
 			this.rbUnfolderer.Text = "Unfolderer";
 			this.rbUnfolderer.UseVisualStyleBackColor = true;
 			// 
-			// cbLog3
+			// cbLogFolderer
 			// 
-			this.cbLog3.Location = new System.Drawing.Point(120, 50);
-			this.cbLog3.Name = "cbLog3";
-			this.cbLog3.Size = new System.Drawing.Size(120, 20);
-			this.cbLog3.TabIndex = 5;
-			this.cbLog3.Text = "Log";
-			this.cbLog3.UseVisualStyleBackColor = true;
+			this.cbLogFolderer.Location = new System.Drawing.Point(120, 50);
+			this.cbLogFolderer.Name = "cbLogFolderer";
+			this.cbLogFolderer.Size = new System.Drawing.Size(120, 20);
+			this.cbLogFolderer.TabIndex = 5;
+			this.cbLogFolderer.Text = "Log";
+			this.cbLogFolderer.UseVisualStyleBackColor = true;
 			// 
 			// cbCsFolderer
 			// 

@@ -138,7 +138,7 @@ namespace renamerV2
                 {
                     refreshStatus1("ERROR: Can't open Updater\r\n");
                     refreshStatus1("       " + ex.Message + "\r\n");
-                    if (mf.cbLog2.Checked)
+                    if (mf.cbLogRemover.Checked)
                     {
                         refreshStatus1("ERROR Details: " + ex.ToString() + "\r\n");
                     }
@@ -199,7 +199,7 @@ namespace renamerV2
                 {
                     refreshStatus1("ERROR: Can't connect to the Internet\r\n");
                     refreshStatus1("       " + ex.Message + "\r\n");
-                    if (mf.cbLog2.Checked)
+                    if (mf.cbLogRemover.Checked)
                     {
                         refreshStatus1("ERROR Details " + ex.ToString() + "\r\n");
                     }
@@ -559,7 +559,7 @@ namespace renamerV2
             catch (SystemException ex)
             {
                 refreshStatus1("ERROR: Can't get files from " + fld + "\r\n");
-                if (mf.cbLog3.Checked)
+                if (mf.cbLogFolderer.Checked)
                 {
                     refreshStatus1("      " + ex.Message + "\r\n");
                 }
@@ -581,7 +581,7 @@ namespace renamerV2
                 }
                 else if (fname != "Thumbs.db")
                 {
-                    if (mf.cbLog3.Checked)
+                    if (mf.cbLogFolderer.Checked)
                     {
                         refreshStatus1(fld + cfg.Slash + fname + " -> " + sed + cfg.Slash + fname + "\r\n");
                     }
@@ -593,7 +593,7 @@ namespace renamerV2
                     catch (SystemException ex)
                     {
                         refreshStatus1("ERROR: Can't move File to " + sed + "\r\n");
-                        if (mf.cbLog3.Checked)
+                        if (mf.cbLogFolderer.Checked)
                         {
                             refreshStatus1("      " + ex.Message + "\r\n");
                         }

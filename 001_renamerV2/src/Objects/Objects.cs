@@ -57,7 +57,7 @@ namespace renamerV2.Objects
 			Remover_cbCaseSens = false;
 			
 			// Select an Remover_radiobutton
-			renamerV2.renamer.mf.rBtn2.Checked = true;
+			renamerV2.renamer.mf.rbRemoverBoth.Checked = true;
 			
 			Remover_cbDelUrl = false;
 			Remover_cbDelNfo = false;
@@ -65,14 +65,14 @@ namespace renamerV2.Objects
 			
 			// defaults Changer				
 			Changer_cbRecursive = true;			
-			// Same pattern as Remover: rbBoth is the starting choice and rBtn5 is its button.
+			// Same pattern as Remover: rbBoth is the starting choice and rbChangerBoth is its button.
 			Changer_rbDirectories = false;			
 			Changer_rbFiles = false;			
 			Changer_rbBoth = true;	
 			Changer_cbCaseSens = false;
 
 			// Select an Changer_radiobutton
-			renamerV2.renamer.mf.rBtn5.Checked = true;
+			renamerV2.renamer.mf.rbChangerBoth.Checked = true;
 
 			Changer_tbOldStr = "";
 			Changer_tbNewStr = "";
@@ -243,7 +243,7 @@ namespace renamerV2.Objects
 											Remover_rbDirectories = true;
 											Remover_rbBoth = false;
 											// Select an Remover_radiobutton
-											renamerV2.renamer.mf.rBtn0.Checked = true;
+											renamerV2.renamer.mf.rbRemoverDirs.Checked = true;
 										}
 									}
 									else
@@ -261,7 +261,7 @@ namespace renamerV2.Objects
 											Remover_rbFiles = true;
 											Remover_rbBoth = false;
 											// Select an Remover_radiobutton
-											renamerV2.renamer.mf.rBtn1.Checked = true;
+											renamerV2.renamer.mf.rbRemoverFiles.Checked = true;
 										}
 									}
 									else
@@ -280,7 +280,7 @@ namespace renamerV2.Objects
 										{
 											Remover_rbBoth = true;
 											// Select an Remover_radiobutton
-											renamerV2.renamer.mf.rBtn2.Checked = true;
+											renamerV2.renamer.mf.rbRemoverBoth.Checked = true;
 										}
 										else if (value == "0")
 										{
@@ -373,7 +373,7 @@ namespace renamerV2.Objects
 											Changer_rbDirectories = true;
 											Changer_rbBoth = false;
 											// Select an Changer_radiobutton
-											renamerV2.renamer.mf.rBtn3.Checked = true;
+											renamerV2.renamer.mf.rbChangerDirs.Checked = true;
 										}
 									}
 									else
@@ -392,7 +392,7 @@ namespace renamerV2.Objects
 											Changer_rbFiles = true;
 											Changer_rbBoth = false;
 											// Select an Changer_radiobutton
-											renamerV2.renamer.mf.rBtn4.Checked = true;
+											renamerV2.renamer.mf.rbChangerFiles.Checked = true;
 										}
 									}
 									else
@@ -412,7 +412,7 @@ namespace renamerV2.Objects
 										{
 											Changer_rbBoth = true;
 											// Select an Changer_radiobutton
-											renamerV2.renamer.mf.rBtn5.Checked = true;
+											renamerV2.renamer.mf.rbChangerBoth.Checked = true;
 										}
 										else if (value == "0")
 										{
@@ -762,21 +762,21 @@ namespace renamerV2.Objects
 			renamerV2.renamer.mf.tbChangerWorkDir.Text = Changer_WorkDir;
 			// Only checkboxes and text fields are copied here. Radio buttons were already
 			// checked while reading.
-			renamerV2.renamer.mf.cbRecursive1.Checked = Changer_cbRecursive;
+			renamerV2.renamer.mf.cbRecChanger.Checked = Changer_cbRecursive;
 			renamerV2.renamer.mf.tbAlt.Text = Changer_tbOldStr;
 			renamerV2.renamer.mf.tbNeu.Text = Changer_tbNewStr;
-			renamerV2.renamer.mf.cbLog1.Checked = Changer_cbLog;
+			renamerV2.renamer.mf.cbLogChanger.Checked = Changer_cbLog;
 			renamerV2.renamer.mf.cbCsChanger.Checked = Changer_cbCaseSens;
 			
 			renamerV2.renamer.mf.tbRemoverWorkDir.Text = Remover_WorkDir;
-			renamerV2.renamer.mf.cbRecursive2.Checked = Remover_cbRecursive;
-			renamerV2.renamer.mf.cbLog2.Checked = Remover_cbLog;
+			renamerV2.renamer.mf.cbRecRemover.Checked = Remover_cbRecursive;
+			renamerV2.renamer.mf.cbLogRemover.Checked = Remover_cbLog;
 			renamerV2.renamer.mf.cbDelNfo.Checked = Remover_cbDelNfo;
 			renamerV2.renamer.mf.cbDelUrl.Checked = Remover_cbDelUrl;
 			renamerV2.renamer.mf.cbCsRemover.Checked = Remover_cbCaseSens;
 			
 			renamerV2.renamer.mf.tbFoldererWorkDir.Text = Folderer_WorkDir;
-			renamerV2.renamer.mf.cbLog3.Checked = Folderer_cbLog;
+			renamerV2.renamer.mf.cbLogFolderer.Checked = Folderer_cbLog;
 			renamerV2.renamer.mf.cbCsFolderer.Checked = Folderer_cbCaseSens;
 			renamerV2.renamer.mf.cbFoldererRec.Checked = Folderer_cbRecursive;
 			renamerV2.renamer.mf.tbFoldererCutat.Text = Folderer_CutAt;

@@ -170,17 +170,17 @@ namespace renamerV2.Objects
 			if (Tool == (int)cfg.ToolNames.RemoverTool)
 			{
 				WorkDirs = renamer.mf.tbRemoverWorkDir.Text.Split(';');
-				Recursive = renamer.mf.cbRecursive2.Checked;
+				Recursive = renamer.mf.cbRecRemover.Checked;
 
-				if (renamer.mf.rBtn0.Checked)
+				if (renamer.mf.rbRemoverDirs.Checked)
 				{
 					Mode = (int)cfg.RemoveModes.FOLDER;
 				}
-				if (renamer.mf.rBtn1.Checked)
+				if (renamer.mf.rbRemoverFiles.Checked)
 				{
 					Mode = (int)cfg.RemoveModes.FILES;
 				}
-				if (renamer.mf.rBtn2.Checked)
+				if (renamer.mf.rbRemoverBoth.Checked)
 				{
 					Mode = (int)cfg.RemoveModes.BOTH;
 				}
@@ -206,24 +206,24 @@ namespace renamerV2.Objects
 					DelExtList.Add(".url");
 				}
 
-				ExtendedOutput = renamer.mf.cbLog2.Checked;
+				ExtendedOutput = renamer.mf.cbLogRemover.Checked;
 			}
 
 			// StringChanger
 			if (Tool == (int)cfg.ToolNames.ChangerTool)
 			{
 				WorkDirs = renamer.mf.tbChangerWorkDir.Text.Split(';');
-				Recursive = renamer.mf.cbRecursive1.Checked;
+				Recursive = renamer.mf.cbRecChanger.Checked;
 
-				if (renamer.mf.rBtn3.Checked)
+				if (renamer.mf.rbChangerDirs.Checked)
 				{
 					Mode = (int)cfg.RemoveModes.FOLDER;
 				}
-				if (renamer.mf.rBtn4.Checked)
+				if (renamer.mf.rbChangerFiles.Checked)
 				{
 					Mode = (int)cfg.RemoveModes.FILES;
 				}
-				if (renamer.mf.rBtn5.Checked)
+				if (renamer.mf.rbChangerBoth.Checked)
 				{
 					Mode = (int)cfg.RemoveModes.BOTH;
 				}
@@ -238,7 +238,7 @@ namespace renamerV2.Objects
 				DelNfo = false;
 				DelUrl = false;
 
-				ExtendedOutput = renamer.mf.cbLog1.Checked;
+				ExtendedOutput = renamer.mf.cbLogChanger.Checked;
 			}
 
 			// Unpacker
@@ -255,7 +255,7 @@ namespace renamerV2.Objects
 			if (Tool == (int)cfg.ToolNames.Folderer || Tool == (int)cfg.ToolNames.SimpleFolderer)
 			{
 				WorkDirs = renamer.mf.tbFoldererWorkDir.Text.Split(';');
-				ExtendedOutput = renamer.mf.cbLog3.Checked;
+				ExtendedOutput = renamer.mf.cbLogFolderer.Checked;
 				Recursive = renamer.mf.cbFoldererRec.Checked;
 				Destination = renamer.mf.tbFoldererDest.Text;
 				try
