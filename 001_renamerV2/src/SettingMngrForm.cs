@@ -285,10 +285,8 @@ namespace renamerV2
 		
 		void BtnSelDir0Click(object sender, EventArgs e)
 		{
-			string myPath = "";
 			if (folderBrowserDialog1.ShowDialog() == DialogResult.OK) {
-				myPath = folderBrowserDialog1.SelectedPath;
-				tbWorkDirDef0.Text = myPath;				
+				tbWorkDirDef0.Text = folderBrowserDialog1.SelectedPath;
 			}			
 		}
 		#endregion
@@ -296,10 +294,8 @@ namespace renamerV2
 		
 		void BtnSelDir1Click(object sender, EventArgs e)
 		{
-			string myPath = "";
 			if (folderBrowserDialog1.ShowDialog() == DialogResult.OK) {
-				myPath = folderBrowserDialog1.SelectedPath;
-				tbWorkDirDef1.Text = myPath;
+				tbWorkDirDef1.Text = folderBrowserDialog1.SelectedPath;
 			}
 		}
 		#endregion
@@ -308,10 +304,8 @@ namespace renamerV2
 		
 		void btnSelDir2Click(object sender, EventArgs e)
 		{
-			string myPath = "";
 			if (folderBrowserDialog1.ShowDialog() == DialogResult.OK) {
-				myPath = folderBrowserDialog1.SelectedPath;
-			    tbFoldererWorkDir.Text = myPath;
+			    tbFoldererWorkDir.Text = folderBrowserDialog1.SelectedPath;
 			}
 		}
 		#endregion
@@ -335,7 +329,7 @@ namespace renamerV2
 			
 			if (folderBrowserDialog1.ShowDialog() == DialogResult.OK) {
 				myPath = folderBrowserDialog1.SelectedPath;
-				if (this.cbRelative.Checked == true) {
+				if (this.cbRelative.Checked) {
 					// In portable mode, a path under the startup folder is stored without that
 					// folder and its separator. For example, with startup path C:\app, C:\app\bak
 					// becomes bak. On Linux, or for a path outside that folder, the full path is
@@ -359,7 +353,7 @@ namespace renamerV2
 			
 			if (openFileDialog1.ShowDialog() == DialogResult.OK) {
 				myFile = openFileDialog1.FileName;
-				if (this.cbRelative.Checked == true) {
+				if (this.cbRelative.Checked) {
 					if (myFile.IndexOf(Application.StartupPath) > -1 && !renamer.cfg.IsLinux) {
                         myFile = myFile.Replace(Application.StartupPath + renamer.cfg.Slash, "");
                     } else {
@@ -380,7 +374,7 @@ namespace renamerV2
 		/// </summary>
 		void cbRelativChanged(object sender, EventArgs e)
 		{
-			if (this.cbRelative.Checked == true && !renamer.cfg.IsLinux)
+			if (this.cbRelative.Checked && !renamer.cfg.IsLinux)
 			{
 				//modify Directories
 				if (tbBakDir != null && tbBakDir.Text != null && tbBakDir.Text.IndexOf(Application.StartupPath) > -1) {
@@ -409,7 +403,7 @@ namespace renamerV2
 			this.comboUpdaterWaitSeconds.DataSource = GenList;
 		}
 		#endregion
-		#region Handler Save to Xml
+		#region Handler Save to Configfile
 
 		/// <summary>
 		/// Writes every field of the dialog to the config file, backing up and deleting any
