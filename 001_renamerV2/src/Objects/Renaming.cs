@@ -314,18 +314,18 @@ namespace renamerV2.Objects
 			}
 
 			#region Filter workdirs by folder that really exist
-			string tmp = "";
+			string existingDirs = "";
 			// Directories that do not exist are dropped, and the remaining paths are joined again
 			// with ';'.
 			foreach (string arg in WorkDirs)
 			{
 				if (Directory.Exists(arg))
 				{
-					tmp += (!string.IsNullOrEmpty(tmp) ? ";" : "") + arg;
+					existingDirs += (!string.IsNullOrEmpty(existingDirs) ? ";" : "") + arg;
 				}
 			}
 			// If no directory exists, this yields a single empty string, which Scanner skips.
-			WorkDirs = tmp.Split(';');
+			WorkDirs = existingDirs.Split(';');
 			#endregion
 			#endregion
 		}
@@ -606,8 +606,8 @@ namespace renamerV2.Objects
 
                         // Only files are handled here. Folder names are handled in the DIRS block
                         // below.
-                        foreach (string tmpFile in files) {
-                            FileInfo fi = new FileInfo(tmpFile);
+                        foreach (string file in files) {
+                            FileInfo fi = new FileInfo(file);
                             string fileName = fi.Name,
                                    fileDir = fi.DirectoryName;
 
@@ -683,8 +683,8 @@ namespace renamerV2.Objects
                 #endregion
                 #region Unpacker
                 else if (Tool == (int)cfg.ToolNames.Unpacker) {
-                    foreach (string tmpFile in files) {
-                        FileInfo fi = new FileInfo(tmpFile);
+                    foreach (string file in files) {
+                        FileInfo fi = new FileInfo(file);
                         string fileName = fi.Name,
                                fileDir = fi.DirectoryName;
 
@@ -708,8 +708,8 @@ namespace renamerV2.Objects
                 if (Tool == (int)cfg.ToolNames.Folderer || Tool == (int)cfg.ToolNames.SimpleFolderer) {
                     // For each file in current directory
                     if (Tool == (int)cfg.ToolNames.Folderer) {
-                        foreach (string tmpFile in files) {
-                            FileInfo fi = new FileInfo(tmpFile);
+                        foreach (string file in files) {
+                            FileInfo fi = new FileInfo(file);
                             string fileName = fi.Name,
                                    fileDir = fi.DirectoryName,
                                    newName = "";
@@ -796,8 +796,8 @@ namespace renamerV2.Objects
 
                         if (rightFolder) {
                             // For each file...
-                            foreach (string tmpFile in files) {
-                                FileInfo fi = new FileInfo(tmpFile);
+                            foreach (string file in files) {
+                                FileInfo fi = new FileInfo(file);
                                 string fileName = fi.Name,
                                        fileDir = fi.DirectoryName,
                                        fileExt = fi.Extension,
